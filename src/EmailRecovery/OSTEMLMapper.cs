@@ -1,0 +1,621 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using Itenso.Rtf;
+using Itenso.Rtf.Converter.Html;
+using Itenso.Rtf.Converter.Image;
+using Itenso.Rtf.Interpreter;
+using Itenso.Rtf.Parser;
+using Itenso.Rtf.Support;
+using SysEML;
+using PrinoVex.Recovery.Email;
+using Attachment = PrinoVex.Recovery.Email.Attachment;
+
+namespace EmailRecovery
+{
+	/// <summary>
+	/// Maps a recovered EmailItem onto an EML Mail. Bodies, recipients, sender, subject, date and
+	/// attachments are copied, and nested messages are attached as complete .eml content.
+	/// </summary>
+	internal class OSTEMLMapper
+	{
+		internal static string TrimString(string p_strToTrim)
+		{
+			int num = 0;
+			char[] array = null;
+			string result;
+			try
+			{
+				if (p_strToTrim != null)
+				{
+					array = p_strToTrim.ToCharArray();
+					while (num < array.Length && char.IsControl(array[num]))
+					{
+						num++;
+					}
+					bool flag = num < array.Length;
+					if (flag)
+					{
+						// Shifts the kept characters to the front in place, so the first Length -
+						// num characters make up the result.
+						Array.Copy(array, num, array, 0, array.Length - num);
+					}
+					result = new string(array, 0, array.Length - num);
+				}
+				else
+				{
+					result = p_strToTrim;
+				}
+			}
+			catch (Exception)
+			{
+				result = p_strToTrim;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Fills p_objEMLMail and saves it to p_strDestPath. It returns true only when Save
+		/// succeeds; any exception before that returns false.
+		/// </summary>
+		internal static bool EmailItemToEMLMail(EmailItem p_objMail, Mail p_objEMLMail, string p_strDestPath)
+		{
+			bool result = false;
+			try
+			{
+				// Body priority: raw HTML bytes first, then plain text, then RTF converted to
+				// HTML. Only the first one present is used.
+				bool flag = p_objMail.ByteArrHtmlBody != null && p_objMail.ByteArrHtmlBody.Length != 0;
+				if (flag)
+				{
+					// The bytes are decoded as UTF-8 only to find a charset declaration. The final
+					// text is decoded again below with the chosen encoding.
+					string @string = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
+					string text = "";
+					string text2 = "charset=";
+					int num = @string.IndexOf(text2, StringComparison.OrdinalIgnoreCase);
+					int num2 = -1;
+					int count = 0;
+					Encoding encoding = null;
+					bool flag2 = num != -1;
+					if (flag2)
+					{
+						// The value ends at the first quote, then the first ';', then the first
+						// space. Each search starts one character past the value start, so a
+						// one-character value can't be cut off. For example, in
+						// charset="iso-8859-1" the search starts at the opening quote, which is
+						// skipped, and the value found is "iso-8859-1 with that quote included.
+						num += text2.Length;
+						num2 = @string.IndexOf("\"", num + 1);
+						bool flag3 = num2 == -1;
+						if (flag3)
+						{
+							num2 = @string.IndexOf(";", num + 1);
+						}
+						bool flag4 = num2 == -1;
+						if (flag4)
+						{
+							num2 = @string.IndexOf(" ", num + 1);
+						}
+						bool flag5 = num2 != -1 && num2 > num;
+						if (flag5)
+						{
+							count = num2 - num;
+						}
+						bool flag6 = count > 0;
+						if (flag6)
+						{
+							text = @string.Substring(num, count);
+						}
+					}
+					// A known internet codepage overrides the declared charset. Only a declared
+					// charset is copied to the Charset of the mail.
+					bool flag7 = p_objMail.InternetCodepage != -1;
+					if (flag7)
+					{
+						encoding = Encoding.GetEncoding(p_objMail.InternetCodepage);
+					}
+					else
+					{
+						// An empty or "unicode" declaration falls back to UTF-8. Any other name
+						// goes to Encoding.GetEncoding, which throws on unknown names, and the
+						// exception ends the whole conversion with false.
+						bool flag8 = text.Contains("unicode") || text.Trim() == "";
+						if (flag8)
+						{
+							encoding = Encoding.GetEncoding("utf-8");
+						}
+						else
+						{
+							encoding = Encoding.GetEncoding(text);
+							p_objEMLMail.Charset = text;
+						}
+					}
+					p_objEMLMail.HTMLBody = encoding.GetString(p_objMail.ByteArrHtmlBody);
+				}
+				else
+				{
+					bool flag9 = !string.IsNullOrEmpty(p_objMail.Body);
+					if (flag9)
+					{
+						p_objEMLMail.Body = p_objMail.Body;
+					}
+					else
+					{
+						bool flag10 = !string.IsNullOrEmpty(p_objMail.RTFBody);
+						if (flag10)
+						{
+							// The RTF goes through a file, because ParseRtf reads from a path. The
+							// file is written to a "temp" folder next to the entry executable, and
+							// every call uses the same file name.
+							string text3 = Assembly.GetEntryAssembly().Location;
+							FileInfo fileInfo = new FileInfo(text3);
+							text3 = text3.Remove(text3.IndexOf(fileInfo.Name));
+							text3 += "temp";
+							bool flag11 = !Directory.Exists(text3);
+							if (flag11)
+							{
+								Directory.CreateDirectory(text3);
+							}
+							StreamWriter streamWriter = new StreamWriter(text3 + "\\Temp.rtf");
+							streamWriter.Write(p_objMail.RTFBody);
+							streamWriter.Close();
+							IRtfVisualImageAdapter imageAdapter = new RtfVisualImageAdapter(OSTEMLMapper.settings.ImageFileNamePattern, OSTEMLMapper.settings.ImageFormat);
+							IRtfGroup structure = OSTEMLMapper.ParseRtf(text3 + "\\Temp.rtf");
+							IRtfDocument rtfDocument = OSTEMLMapper.InterpretRtf(structure, imageAdapter);
+							string html = OSTEMLMapper.ConvertHmtl(rtfDocument, imageAdapter);
+							p_objEMLMail.HTMLBody = html;
+							// The temporary file is deleted only when the conversion steps run
+							// without throwing.
+							bool flag12 = File.Exists(text3 + "\\Temp.rtf");
+							if (flag12)
+							{
+								File.Delete(text3 + "\\Temp.rtf");
+							}
+						}
+					}
+				}
+				// An empty recipient string leaves that field of the EML unset instead of blank.
+				bool flag13 = p_objMail.BCC != null && p_objMail.BCC.Length != 0 && !string.IsNullOrEmpty(p_objMail.BCC);
+				if (flag13)
+				{
+					p_objEMLMail.MultipleBcc = p_objMail.BCC;
+				}
+				bool flag14 = p_objMail.CC != null && p_objMail.CC.Length != 0 && !string.IsNullOrEmpty(p_objMail.CC);
+				if (flag14)
+				{
+					p_objEMLMail.MultipleCC = p_objMail.CC;
+				}
+				bool flag15 = p_objMail.To != null && p_objMail.To.Length != 0 && !string.IsNullOrEmpty(p_objMail.To);
+				if (flag15)
+				{
+					p_objEMLMail.MultipleTo = p_objMail.To;
+				}
+				bool flag16 = !string.IsNullOrEmpty(p_objMail.SenderEmailAddress);
+				if (flag16)
+				{
+					p_objEMLMail.FromAddress = p_objMail.SenderEmailAddress;
+				}
+				bool flag17 = !string.IsNullOrEmpty(p_objMail.SenderName);
+				if (flag17)
+				{
+					p_objEMLMail.From = p_objMail.SenderName;
+				}
+				bool flag18 = !string.IsNullOrEmpty(p_objMail.Subject);
+				if (flag18)
+				{
+					p_objEMLMail.Subject = OSTEMLMapper.TrimString(p_objMail.Subject);
+				}
+				DateTime sentOn = p_objMail.SentOn;
+				// DateTime.ToString never gives an empty string, so SentOn is always copied, even
+				// when it holds the default value.
+				bool flag19 = !string.IsNullOrEmpty(sentOn.ToString());
+				if (flag19)
+				{
+					p_objEMLMail.LocalDate = p_objMail.SentOn;
+				}
+				bool flag20 = p_objMail.Attachments != null && p_objMail.Attachments.Count > 0;
+				if (flag20)
+				{
+					foreach (Attachment attachment in p_objMail.Attachments)
+					{
+						bool flag21 = attachment != null;
+						if (flag21)
+						{
+							// An attachment with no data is skipped unless it is an embedded
+							// message.
+							bool flag22 = attachment.AsArray != null || attachment.IsEmbedded;
+							if (flag22)
+							{
+								bool flag23 = !attachment.FileName.Contains(".vxd") || !attachment.FileName.Contains(".sys") || !attachment.FileName.Contains(".lib");
+								if (flag23)
+								{
+									try
+									{
+										// An embedded message is built recursively, saved to a
+										// temporary .eml file, read back as bytes and attached as
+										// a message. The static counter gives each temporary file
+										// a distinct name within the process.
+										bool isEmbedded = attachment.IsEmbedded;
+										if (isEmbedded)
+										{
+											Mail mail = new Mail();
+											OSTEMLMapper.GetMail(ref mail, (EmailItem)attachment.EmbeddedMessage, p_strDestPath);
+											string text4 = Assembly.GetEntryAssembly().Location;
+											FileInfo fileInfo2 = new FileInfo(text4);
+											string text6 = string.Concat("RecoveredMail_", OSTEMLMapper.m_intCount = OSTEMLMapper.m_intCount + 1);
+											text4 = text4.Remove(text4.IndexOf(fileInfo2.Name));
+											text4 += "temp";
+											bool flag24 = !Directory.Exists(text4);
+											if (flag24)
+											{
+												Directory.CreateDirectory(text4);
+											}
+											text4 = text4 + "\\" + text6 + ".eml";
+											mail.Save(text4);
+											byte[] content = mail.GetContent(text4);
+											p_objEMLMail.AttachMessage(content);
+											bool flag25 = File.Exists(text4);
+											if (flag25)
+											{
+												File.Delete(text4);
+											}
+										}
+										else
+										{
+											p_objEMLMail.AddAttachmentFile(attachment.FileName, attachment.AsArray);
+										}
+									}
+									catch (Exception)
+									{
+									}
+								}
+							}
+						}
+					}
+				}
+				bool flag26 = p_objEMLMail.Save(p_strDestPath);
+				if (flag26)
+				{
+					result = true;
+				}
+				else
+				{
+					result = false;
+				}
+			}
+			catch (Exception)
+			{
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Builds a nested message in the same way, without saving it. Here the plain text comes
+		/// before HTML, and any exception leaves the mail partly filled.
+		/// </summary>
+		private static void GetMail(ref Mail p_objEMLMail, EmailItem p_objMail, string p_strDestPath)
+		{
+			try
+			{
+				bool flag = p_objMail.ByteArrHtmlBody != null && p_objMail.ByteArrHtmlBody.Length != 0;
+				if (flag)
+				{
+					Encoding.UTF8.GetString(p_objMail.ByteArrHtmlBody);
+					string @string = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
+					string text = "charset=";
+					int num = @string.IndexOf(text, StringComparison.OrdinalIgnoreCase);
+					int num2 = -1;
+					int count = 0;
+					bool flag2 = num != -1;
+					if (flag2)
+					{
+						num += text.Length;
+						num2 = @string.IndexOf("\"", num + 1);
+						bool flag3 = num2 == -1;
+						if (flag3)
+						{
+							num2 = @string.IndexOf(";", num + 1);
+						}
+						bool flag4 = num2 == -1;
+						if (flag4)
+						{
+							num2 = @string.IndexOf(" ", num + 1);
+						}
+						bool flag5 = num2 != -1 && num2 > num;
+						if (flag5)
+						{
+							count = num2 - num;
+						}
+						bool flag6 = count > 0;
+						if (flag6)
+						{
+							@string.Substring(num, count);
+						}
+					}
+					// The HTML bytes are always decoded as UTF-8 and set as the plain Body; the
+					// charset that was found is not used.
+					p_objEMLMail.Body = Encoding.UTF8.GetString(p_objMail.ByteArrHtmlBody);
+				}
+				else
+				{
+					bool flag7 = !string.IsNullOrEmpty(p_objMail.Body);
+					if (flag7)
+					{
+						p_objEMLMail.Body = p_objMail.Body;
+					}
+					else
+					{
+						bool flag8 = !string.IsNullOrEmpty(p_objMail.HTMLBody);
+						if (flag8)
+						{
+							p_objEMLMail.HTMLBody = p_objMail.HTMLBody;
+						}
+						else
+						{
+							bool flag9 = !string.IsNullOrEmpty(p_objMail.RTFBody);
+							if (flag9)
+							{
+								string text2 = Assembly.GetEntryAssembly().Location;
+								FileInfo fileInfo = new FileInfo(text2);
+								text2 = text2.Remove(text2.IndexOf(fileInfo.Name));
+								text2 += "temp";
+								bool flag10 = !Directory.Exists(text2);
+								if (flag10)
+								{
+									Directory.CreateDirectory(text2);
+								}
+								StreamWriter streamWriter = new StreamWriter(text2 + "\\Temp.rtf");
+								streamWriter.Write(p_objMail.RTFBody);
+								streamWriter.Close();
+								IRtfVisualImageAdapter imageAdapter = new RtfVisualImageAdapter(OSTEMLMapper.settings.ImageFileNamePattern, OSTEMLMapper.settings.ImageFormat);
+								IRtfGroup structure = OSTEMLMapper.ParseRtf(text2 + "\\Temp.rtf");
+								IRtfDocument rtfDocument = OSTEMLMapper.InterpretRtf(structure, imageAdapter);
+								string html = OSTEMLMapper.ConvertHmtl(rtfDocument, imageAdapter);
+								p_objEMLMail.HTMLBody = html;
+								bool flag11 = File.Exists(text2 + "\\Temp.rtf");
+								if (flag11)
+								{
+									File.Delete(text2 + "\\Temp.rtf");
+								}
+							}
+						}
+					}
+				}
+				bool flag12 = p_objMail.BCC != null && p_objMail.BCC.Length != 0 && !string.IsNullOrEmpty(p_objMail.BCC);
+				if (flag12)
+				{
+					p_objEMLMail.MultipleBcc = p_objMail.BCC;
+				}
+				bool flag13 = p_objMail.CC != null && p_objMail.CC.Length != 0 && !string.IsNullOrEmpty(p_objMail.CC);
+				if (flag13)
+				{
+					p_objEMLMail.MultipleCC = p_objMail.CC;
+				}
+				bool flag14 = p_objMail.To != null && p_objMail.To.Length != 0 && !string.IsNullOrEmpty(p_objMail.To);
+				if (flag14)
+				{
+					p_objEMLMail.MultipleTo = p_objMail.To;
+				}
+				bool flag15 = !string.IsNullOrEmpty(p_objMail.SenderEmailAddress);
+				if (flag15)
+				{
+					p_objEMLMail.FromAddress = p_objMail.SenderEmailAddress;
+				}
+				bool flag16 = !string.IsNullOrEmpty(p_objMail.SenderName);
+				if (flag16)
+				{
+					p_objEMLMail.From = p_objMail.SenderName;
+				}
+				bool flag17 = !string.IsNullOrEmpty(p_objMail.Subject);
+				if (flag17)
+				{
+					p_objEMLMail.Subject = OSTEMLMapper.TrimString(p_objMail.Subject);
+				}
+				DateTime sentOn = p_objMail.SentOn;
+				bool flag18 = !string.IsNullOrEmpty(sentOn.ToString());
+				if (flag18)
+				{
+					p_objEMLMail.LocalDate = p_objMail.SentOn;
+				}
+				bool flag19 = p_objMail.Attachments != null && p_objMail.Attachments.Count > 0;
+				if (flag19)
+				{
+					foreach (Attachment attachment in p_objMail.Attachments)
+					{
+						bool flag20 = attachment != null;
+						if (flag20)
+						{
+							bool flag21 = attachment.AsArray != null || attachment.IsEmbedded;
+							if (flag21)
+							{
+								bool flag22 = !attachment.FileName.Contains(".vxd") || !attachment.FileName.Contains(".sys") || !attachment.FileName.Contains(".lib");
+								if (flag22)
+								{
+									try
+									{
+										bool isEmbedded = attachment.IsEmbedded;
+										if (isEmbedded)
+										{
+											Mail mail = new Mail();
+											OSTEMLMapper.GetMail(ref mail, (EmailItem)attachment.EmbeddedMessage, p_strDestPath);
+											string text3 = Assembly.GetEntryAssembly().Location;
+											FileInfo fileInfo2 = new FileInfo(text3);
+											// The name prefix here differs from the top-level one,
+											// but both share m_intCount, so the numbers never
+											// collide.
+											string text4 = string.Concat("Recovered Mail_", OSTEMLMapper.m_intCount = OSTEMLMapper.m_intCount + 1);
+											text3 = text3.Remove(text3.IndexOf(fileInfo2.Name));
+											text3 += "temp";
+											bool flag23 = !Directory.Exists(text3);
+											if (flag23)
+											{
+												Directory.CreateDirectory(text3);
+											}
+											text3 = text3 + "\\" + text4 + ".eml";
+											mail.Save(text3);
+											byte[] content = mail.GetContent(text3);
+											p_objEMLMail.AttachMessage(content);
+											bool flag24 = File.Exists(text3);
+											if (flag24)
+											{
+												File.Delete(text3);
+											}
+										}
+										else
+										{
+											p_objEMLMail.AddAttachmentFile(attachment.FileName, attachment.AsArray);
+										}
+									}
+									catch (Exception)
+									{
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Applies the shared ProgramSettings to the RTF-to-HTML conversion. It returns null if the
+		/// conversion throws.
+		/// </summary>
+		private static string ConvertHmtl(IRtfDocument rtfDocument, IRtfVisualImageAdapter imageAdapter)
+		{
+			string result = null;
+			string result2;
+			try
+			{
+				RtfHtmlConvertSettings rtfHtmlConvertSettings = new RtfHtmlConvertSettings(imageAdapter);
+				bool flag = OSTEMLMapper.settings.CharacterSet != null;
+				if (flag)
+				{
+					rtfHtmlConvertSettings.CharacterSet = OSTEMLMapper.settings.CharacterSet;
+				}
+				rtfHtmlConvertSettings.Title = OSTEMLMapper.settings.SourceFileNameWithoutExtension;
+				rtfHtmlConvertSettings.ImagesPath = OSTEMLMapper.settings.ImagesPath;
+				rtfHtmlConvertSettings.IsShowHiddenText = OSTEMLMapper.settings.ShowHiddenText;
+				rtfHtmlConvertSettings.UseNonBreakingSpaces = OSTEMLMapper.settings.UseNonBreakingSpaces;
+				// A scope of None keeps the converter's default scope.
+				bool flag2 = OSTEMLMapper.settings.ConvertScope != RtfHtmlConvertScope.None;
+				if (flag2)
+				{
+					rtfHtmlConvertSettings.ConvertScope = OSTEMLMapper.settings.ConvertScope;
+				}
+				bool flag3 = !string.IsNullOrEmpty(OSTEMLMapper.settings.StyleSheets);
+				if (flag3)
+				{
+					string[] collection = OSTEMLMapper.settings.StyleSheets.Split(new char[]
+					{
+						','
+					});
+					rtfHtmlConvertSettings.StyleSheetLinks.AddRange(collection);
+				}
+				rtfHtmlConvertSettings.ConvertVisualHyperlinks = OSTEMLMapper.settings.ConvertVisualHyperlinks;
+				bool flag4 = !string.IsNullOrEmpty(OSTEMLMapper.settings.VisualHyperlinkPattern);
+				if (flag4)
+				{
+					rtfHtmlConvertSettings.VisualHyperlinkPattern = OSTEMLMapper.settings.VisualHyperlinkPattern;
+				}
+				rtfHtmlConvertSettings.SpecialCharsRepresentation = OSTEMLMapper.settings.SpecialCharsRepresentation;
+				RtfHtmlConverter rtfHtmlConverter = new RtfHtmlConverter(rtfDocument, rtfHtmlConvertSettings);
+				result = rtfHtmlConverter.Convert();
+			}
+			catch (Exception)
+			{
+				result2 = null;
+				return result2;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Parses the RTF file into a group tree and returns null on any failure.
+		/// IgnoreContentAfterRootGroup lets trailing bytes after the closing brace through without
+		/// an error.
+		/// </summary>
+		private static IRtfGroup ParseRtf(string Path)
+		{
+			IRtfGroup result;
+			try
+			{
+				RtfParserListenerFileLogger listener = null;
+				bool logParser = OSTEMLMapper.settings.LogParser;
+				if (logParser)
+				{
+					string destinationFileName = OSTEMLMapper.settings.BuildDestinationFileName(OSTEMLMapper.settings.LogDirectory, ".parser.log");
+					listener = new RtfParserListenerFileLogger(destinationFileName);
+				}
+				using (FileStream fileStream = File.Open(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				{
+					RtfParserListenerStructureBuilder rtfParserListenerStructureBuilder = new RtfParserListenerStructureBuilder();
+					RtfParser rtfParser = new RtfParser(new IRtfParserListener[]
+					{
+						rtfParserListenerStructureBuilder
+					});
+					rtfParser.IgnoreContentAfterRootGroup = true;
+					bool flag = listener != null;
+					if (flag)
+					{
+						rtfParser.AddParserListener(listener);
+					}
+					rtfParser.Parse(new RtfSource(fileStream));
+					result = rtfParserListenerStructureBuilder.StructureRoot;
+				}
+			}
+			catch (Exception)
+			{
+				result = null;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Builds the interpreted document and returns null on failure. The file logger is always
+		/// null, and the image converter is null unless SaveImage is set.
+		/// </summary>
+		private static IRtfDocument InterpretRtf(IRtfGroup rtfStructure, IRtfVisualImageAdapter imageAdapter)
+		{
+			IRtfDocument result = null;
+			RtfInterpreterListenerFileLogger rtfInterpreterListenerFileLogger = null;
+			try
+			{
+				RtfImageConverter rtfImageConverter = null;
+				bool saveImage = OSTEMLMapper.settings.SaveImage;
+				if (saveImage)
+				{
+					RtfImageConvertSettings rtfImageConvertSettings = new RtfImageConvertSettings(imageAdapter);
+					rtfImageConvertSettings.ImagesPath = OSTEMLMapper.settings.DestinationDirectory;
+					rtfImageConvertSettings.BackgroundColor = OSTEMLMapper.settings.ImageBackgroundColor;
+					bool extendedImageScale = OSTEMLMapper.settings.ExtendedImageScale;
+					if (extendedImageScale)
+					{
+						rtfImageConvertSettings.ScaleExtension = 0.5f;
+					}
+					rtfImageConverter = new RtfImageConverter(rtfImageConvertSettings);
+				}
+				result = RtfInterpreterTool.BuildDoc(rtfStructure, new IRtfInterpreterListener[]
+				{
+					rtfInterpreterListenerFileLogger,
+					rtfImageConverter
+				});
+			}
+			catch (Exception)
+			{
+				result = null;
+			}
+			return result;
+		}
+
+		private static int m_intCount = 0;
+
+		private static ProgramSettings settings = new ProgramSettings();
+	}
+}
