@@ -83,11 +83,14 @@ namespace EmailRecovery
 					if (flag2)
 					{
 						// The value ends at the first quote, then the first ';', then the first
-						// space. Each search starts one character past the value start, so a
-						// one-character value can't be cut off. For example, in
-						// charset="iso-8859-1" the search starts at the opening quote, which is
-						// skipped, and the value found is "iso-8859-1 with that quote included.
+						// space. An opening quote is skipped, so in charset="iso-8859-1" the
+						// value found is iso-8859-1. Each search starts one character past the
+						// value start, so a one-character value can't be cut off.
 						num += text2.Length;
+						if (num < @string.Length && @string[num] == '"')
+						{
+							num++;
+						}
 						num2 = @string.IndexOf("\"", num + 1);
 						bool flag3 = num2 == -1;
 						if (flag3)
@@ -335,9 +338,9 @@ namespace EmailRecovery
 							@string.Substring(num, count);
 						}
 					}
-					// The HTML bytes are always decoded as UTF-8 and set as the plain Body; the
+					// The HTML bytes are always decoded as UTF-8 and set as the HTML body; the
 					// charset that was found is not used.
-					p_objEMLMail.Body = Encoding.UTF8.GetString(p_objMail.ByteArrHtmlBody);
+					p_objEMLMail.HTMLBody = Encoding.UTF8.GetString(p_objMail.ByteArrHtmlBody);
 				}
 				else
 				{

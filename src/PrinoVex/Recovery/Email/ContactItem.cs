@@ -4095,19 +4095,13 @@ namespace PrinoVex.Recovery.Email
             // Every field gets its default before the row is read, so any column that is missing,
             // empty or unparsable leaves a known value rather than the type's zero value.
             initialize();
-            // The item counts as deleted unless the check below proves otherwise. The flag is
-            // cleared only when deleted-item recovery is switched on and checkIsDeleted reports
-            // this message id as not deleted. With recovery off, every contact stays marked
-            // deleted.
-            m_IsDeleted = true;
+            // The item counts as deleted only when deleted-item recovery is switched on and
+            // checkIsDeleted reports this message id as deleted.
             this.m_msgID = p_msgID;
             m_msgDataRowObj = p_objDataRow;
             m_msgAttachments = p_Attachments;
 
-            if (PSTReaderManager.m_bRecoverDeletedItems && !checkIsDeleted(p_msgID))
-            {
-                m_IsDeleted = false;
-            }
+            m_IsDeleted = PSTReaderManager.m_bRecoverDeletedItems && checkIsDeleted(p_msgID);
 
             // Properties are read before attachments, and both run only after the row and
             // attachment table are stored in the fields above.
@@ -4955,8 +4949,7 @@ namespace PrinoVex.Recovery.Email
                             // this same row and whose value there is not DBNull.
                             m_UserProperties = new ArrayList();
                             byte[] buffer = (byte[])p_objDataRow[col];
-                            // A single UDefProp instance is filled and added on every pass of the
-                            // loop.
+                            // UDefProp is a struct, so each Add stores its own copy of the entry.
                             UDefProp propName = new UDefProp();
                             ArrayList propArray = m_UserProperties;
                             MemoryStream MS = new MemoryStream(buffer);

@@ -1,0 +1,124 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using EmailRecovery;
+using MBoxLibrary;
+using MimeKit;
+using PrinoVex.Recovery.Email;
+using SysEML;
+using Xunit;
+
+namespace PrinoVex.Recovery.OST.Tests
+{
+    /// <summary>
+    /// The EML export through OSTEMLMapper and the MBOX export through MBoxWriter.
+    /// </summary>
+    public class ExportTests : IDisposable
+    {
+        private readonly string m_strDir = Path.Combine(Path.GetTempPath(), "ostexport-" + Guid.NewGuid().ToString("N"));
+
+        public ExportTests()
+        {
+            Directory.CreateDirectory(m_strDir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_strDir, true);
+        }
+
+        private static DataTable Attachments()
+        {
+            DataTable table = new DataTable();
+            foreach (string name in new[] { "Attach Method", "Attach Long Filename", "Attach Data", "Display Name", "Embedded Message", "Embedded Attachments" })
+                table.Columns.Add(name, typeof(object));
+            table.Rows.Add("1", "notes.txt", Encoding.ASCII.GetBytes("attached text"), "notes.txt", DBNull.Value, DBNull.Value);
+            DataRow nested = ContactItemTests.Row("Email Subject", "Inner", "HTML Email Body", Encoding.UTF8.GetBytes("<html><body><b>inner</b></body></html>"));
+            table.Rows.Add("5", DBNull.Value, DBNull.Value, "Inner message", nested, DBNull.Value);
+            return table;
+        }
+
+        private MimeMessage Export(DataRow p_objRow, DataTable p_objAttachments)
+        {
+            string strPath = Path.Combine(m_strDir, Guid.NewGuid().ToString("N") + ".eml");
+            Assert.True(OSTEMLMapper.EmailItemToEMLMail(new EmailItem(1, p_objRow, p_objAttachments), new Mail(), strPath));
+            return MimeMessage.Load(strPath);
+        }
+
+        [Fact]
+        public void HtmlItemKeepsItsDeclaredCharsetAttachmentAndEmbeddedMessage()
+        {
+            byte[] html = Encoding.GetEncoding("iso-8859-1").GetBytes("<html><head><meta charset=\"iso-8859-1\"></head><body>caf\u00e9</body></html>");
+            MimeMessage message = Export(ContactItemTests.Row("Email Subject", "Html", "HTML Email Body", html,
+                "Second Sender Structure Name", "Ann Lee", "Second Sender Address", "ann@example.com"), Attachments());
+
+            Assert.Contains("caf\u00e9", message.HtmlBody);
+            Assert.Equal("ann@example.com", message.From.Mailboxes.Single().Address);
+            Assert.Equal("Ann Lee", message.From.Mailboxes.Single().Name);
+            MimePart file = message.Attachments.OfType<MimePart>().Single();
+            Assert.Equal("notes.txt", file.FileName);
+            MemoryStream content = new MemoryStream();
+            file.Content.DecodeTo(content);
+            Assert.Equal("attached text", Encoding.ASCII.GetString(content.ToArray()));
+            MimeMessage inner = message.Attachments.OfType<MessagePart>().Single().Message;
+            Assert.Equal("Inner", inner.Subject);
+            Assert.Contains("<b>inner</b>", inner.HtmlBody);
+            Assert.Null(inner.TextBody);
+        }
+
+        [Fact]
+        public void PlainItemCarriesItsHeaders()
+        {
+            DateTime sent = new DateTime(2020, 5, 6, 7, 8, 9, DateTimeKind.Local);
+            MimeMessage message = Export(ContactItemTests.Row("Email Subject", "\u0001\u0002Plain", "Plain Text Email Body", "plain words",
+                "Sent To Address", "Bob <bob@example.com>; carol@example.com", "CC Addresses", "Dan <dan@example.com>",
+                "Submit date", sent), null);
+
+            Assert.Equal("Plain", message.Subject);
+            Assert.Contains("plain words", message.TextBody);
+            Assert.Equal(new[] { "bob@example.com", "carol@example.com" }, message.To.Mailboxes.Select(m => m.Address).ToArray());
+            Assert.Equal("dan@example.com", message.Cc.Mailboxes.Single().Address);
+            Assert.Equal(sent, message.Date.LocalDateTime);
+        }
+
+        [Fact]
+        public void RtfOnlyItemBecomesHtml()
+        {
+            MimeMessage message = Export(ContactItemTests.Row("Email Subject", "Rtf", "RTF Compressed Body", ContactItemTests.SpecExampleRtf), null);
+
+            Assert.Contains("hello world", message.HtmlBody);
+        }
+
+        [Fact]
+        public void TrimStringDropsOnlyLeadingControlCharacters()
+        {
+            Assert.Equal("Re: x\u0001", OSTEMLMapper.TrimString("\u0001\u0002Re: x\u0001"));
+            Assert.Equal("", OSTEMLMapper.TrimString("\u0001"));
+            Assert.Null(OSTEMLMapper.TrimString(null));
+        }
+
+        [Fact]
+        public void MBoxWriterSeparatesMessagesAndEscapesFromLines()
+        {
+            string strFirst = Path.Combine(m_strDir, "1.eml"), strSecond = Path.Combine(m_strDir, "2.eml");
+            File.WriteAllText(strFirst, "From: a@example.com\r\nSubject: one\r\nDate: Tue, 5 May 2020 10:00:00 +0000\r\n\r\nfirst\r\nFrom here on\r\n");
+            File.WriteAllText(strSecond, "From: b@example.com\r\nSubject: two\r\n\r\nsecond\r\n");
+            string strMBox = Path.Combine(m_strDir, "out.mbox");
+
+            MBoxWriter writer = new MBoxWriter(strMBox, MBoxMode.Create);
+            Assert.Equal("", writer.AddMailFromPath(strFirst));
+            Assert.Equal("", writer.AddMailFromPath(strSecond));
+            Assert.NotEqual("", writer.AddMailFromPath(Path.Combine(m_strDir, "missing.eml")));
+            writer.SaveMBox();
+
+            string[] lines = File.ReadAllLines(strMBox);
+            string[] separators = lines.Where(l => l.StartsWith("From ")).ToArray();
+            Assert.Equal(2, separators.Length);
+            Assert.StartsWith("From a@example.com ", separators[0]);
+            Assert.StartsWith("From b@example.com ", separators[1]);
+            Assert.Contains(" From here on", lines);
+        }
+    }
+}
