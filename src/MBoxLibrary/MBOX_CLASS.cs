@@ -256,8 +256,8 @@ namespace MBoxLibrary
             }
             finally
             {
-                // Releases the COM reference to the message object once per call.
-                Marshal.ReleaseComObject(oMail);
+                // Releases the message object's COM reference once per call when it is a COM object.
+                if (oMail != null && Marshal.IsComObject(oMail)) Marshal.ReleaseComObject(oMail);
                 if (oMail != null)
                 {
                     oMail = null;
