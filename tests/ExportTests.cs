@@ -40,19 +40,44 @@ namespace PrinoVex.Recovery.OST.Tests
             return table;
         }
 
-        private MimeMessage Export(DataRow p_objRow, DataTable p_objAttachments)
+        private MimeMessage Export(string p_strSample)
         {
-            string strPath = Path.Combine(m_strDir, Guid.NewGuid().ToString("N") + ".eml");
-            Assert.True(OSTEMLMapper.EmailItemToEMLMail(new EmailItem(1, p_objRow, p_objAttachments), new Mail(), strPath));
+            string strPath = Path.Combine(m_strDir, p_strSample + ".eml");
+            Assert.Equal(1, EntryDomain.Run(typeof(ExportTests), nameof(ExportSample), p_strSample, strPath));
             return MimeMessage.Load(strPath);
+        }
+
+        /// <summary>
+        /// Exports one sample item through OSTEMLMapper (run in the entry domain); 1 when it is saved.
+        /// </summary>
+        internal static int ExportSample(string p_strSample, string p_strPath)
+        {
+            DataRow row;
+            DataTable attachments = null;
+            if (p_strSample == "html")
+            {
+                byte[] html = Encoding.GetEncoding("iso-8859-1").GetBytes("<html><head><meta charset=\"iso-8859-1\"></head><body>caf\u00e9</body></html>");
+                row = ContactItemTests.Row("Email Subject", "Html", "HTML Email Body", html,
+                    "Second Sender Structure Name", "Ann Lee", "Second Sender Address", "ann@example.com");
+                attachments = Attachments();
+            }
+            else if (p_strSample == "plain")
+            {
+                row = ContactItemTests.Row("Email Subject", "\u0001\u0002Plain", "Plain Text Email Body", "plain words",
+                    "Sent To Address", "Bob <bob@example.com>; carol@example.com", "CC Addresses", "Dan <dan@example.com>",
+                    "Submit date", new DateTime(2020, 5, 6, 7, 8, 9, DateTimeKind.Local));
+            }
+            else
+            {
+                row = ContactItemTests.Row("Email Subject", "Rtf", "RTF Compressed Body", ContactItemTests.SpecExampleRtf);
+            }
+            return OSTEMLMapper.EmailItemToEMLMail(new EmailItem(1, row, attachments), new Mail(), p_strPath) ? 1 : 0;
         }
 
         [Fact]
         public void HtmlItemKeepsItsDeclaredCharsetAttachmentAndEmbeddedMessage()
         {
-            byte[] html = Encoding.GetEncoding("iso-8859-1").GetBytes("<html><head><meta charset=\"iso-8859-1\"></head><body>caf\u00e9</body></html>");
-            MimeMessage message = Export(ContactItemTests.Row("Email Subject", "Html", "HTML Email Body", html,
-                "Second Sender Structure Name", "Ann Lee", "Second Sender Address", "ann@example.com"), Attachments());
+            MimeMessage message = Export("html");
 
             Assert.Contains("caf\u00e9", message.HtmlBody);
             Assert.Equal("ann@example.com", message.From.Mailboxes.Single().Address);
@@ -71,24 +96,19 @@ namespace PrinoVex.Recovery.OST.Tests
         [Fact]
         public void PlainItemCarriesItsHeaders()
         {
-            DateTime sent = new DateTime(2020, 5, 6, 7, 8, 9, DateTimeKind.Local);
-            MimeMessage message = Export(ContactItemTests.Row("Email Subject", "\u0001\u0002Plain", "Plain Text Email Body", "plain words",
-                "Sent To Address", "Bob <bob@example.com>; carol@example.com", "CC Addresses", "Dan <dan@example.com>",
-                "Submit date", sent), null);
+            MimeMessage message = Export("plain");
 
             Assert.Equal("Plain", message.Subject);
             Assert.Contains("plain words", message.TextBody);
             Assert.Equal(new[] { "bob@example.com", "carol@example.com" }, message.To.Mailboxes.Select(m => m.Address).ToArray());
             Assert.Equal("dan@example.com", message.Cc.Mailboxes.Single().Address);
-            Assert.Equal(sent, message.Date.LocalDateTime);
+            Assert.Equal(new DateTime(2020, 5, 6, 7, 8, 9), message.Date.LocalDateTime);
         }
 
         [Fact]
         public void RtfOnlyItemBecomesHtml()
         {
-            MimeMessage message = Export(ContactItemTests.Row("Email Subject", "Rtf", "RTF Compressed Body", ContactItemTests.SpecExampleRtf), null);
-
-            Assert.Contains("hello world", message.HtmlBody);
+            Assert.Contains("hello world", Export("rtf").HtmlBody);
         }
 
         [Fact]
