@@ -48,6 +48,25 @@ namespace PrinoVex.Recovery.OST.Tests
         }
 
         [Fact]
+        public void RecoveryReadsNoListedMessageAgain()
+        {
+            PSTReaderManager.m_bRecoverDeletedItems = true;
+            PSTReaderManager reader = new PSTReaderManager(SampleOst);
+            try
+            {
+                Folder inbox = Inbox(reader);
+                Assert.Equal(10 + PSTReaderManager.m_DeletedMessageIds.Count(id => inbox.m_MessageIds.Contains(id)), inbox.ItemCount);
+                Assert.Equal(inbox.m_MessageIds.Count, inbox.m_MessageIds.Distinct().Count());
+                Assert.Equal(inbox.m_MessageIds.Count(id => PSTReaderManager.m_DeletedMessageIds.Contains(id)), inbox.Items.Count(item => item.IsDeleted));
+            }
+            finally
+            {
+                PSTReaderManager.m_bRecoverDeletedItems = false;
+                reader.Close();
+            }
+        }
+
+        [Fact]
         public void PermuteEncodedPstGivesFoldersSubjectsAndSenders()
         {
             PSTReaderManager reader = new PSTReaderManager(Path.Combine(SampleDir, "enron.pst"));
