@@ -278,7 +278,7 @@ namespace PrinoVex.UIFramework
         private System.Windows.Forms.ColumnHeader colFrom;
         private System.Windows.Forms.ColumnHeader colSubject;
         private System.Windows.Forms.ColumnHeader colDate;
-        private System.Windows.Forms.TextBox txtPreview;
+        internal System.Windows.Forms.TextBox txtPreview;
         private System.ComponentModel.BackgroundWorker bgwWorker;
         private System.Windows.Forms.OpenFileDialog dlgOpenOst;
         private System.Windows.Forms.FolderBrowserDialog dlgDestination;

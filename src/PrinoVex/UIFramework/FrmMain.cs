@@ -275,7 +275,7 @@ namespace PrinoVex.UIFramework
         /// <summary>
         /// Shows the requested item in the preview pane, or empties it.
         /// </summary>
-        private void FrmMain_ShowPreview(object sender, ShowPreviewEventArgs e)
+        internal void FrmMain_ShowPreview(object sender, ShowPreviewEventArgs e)
         {
             if (e.ClearValues || e.SelectedFolder == null)
             {
