@@ -31,7 +31,8 @@ namespace PrinoVex.Recovery.OST.Tests
             PSTReaderManager reader = new PSTReaderManager(SampleOst);
             try
             {
-                Folder inbox = Inbox(reader);
+                List<Folder> folders = AllFolders(reader.ReadRootFolder()).ToList();
+                Folder inbox = folders.First(f => f.Name == "Inbox");
                 Assert.Equal(10, inbox.ItemCount);
                 Assert.Equal(10, inbox.Items.Count);
                 Assert.All(inbox.Items, item => Assert.False(item.IsDeleted));
@@ -40,6 +41,7 @@ namespace PrinoVex.Recovery.OST.Tests
                 foreach (Attachment attachment in message.Attachments)
                     Assert.Equal(File.ReadAllBytes(Path.Combine(SampleDir, "attachments", attachment.FileName)), attachment.AsArray);
                 Assert.Contains("@", message.SenderEmailAddress);
+                Assert.Contains(folders.SelectMany(f => f.Items).OfType<EmailItem>(), m => m.RTFBody != null && m.RTFBody.StartsWith("{\\rtf1"));
             }
             finally
             {
