@@ -65,7 +65,8 @@ namespace PrinoVex.Recovery.OST.Tests
             {
                 row = ContactItemTests.Row("Email Subject", "\u0001\u0002Plain", "Plain Text Email Body", "plain words",
                     "Sent To Address", "Bob <bob@example.com>; carol@example.com", "CC Addresses", "Dan <dan@example.com>",
-                    "Submit date", new DateTime(2020, 5, 6, 7, 8, 9, DateTimeKind.Local));
+                    "Submit date", new DateTime(2020, 5, 6, 7, 8, 9, DateTimeKind.Local),
+                    "Second Sender Structure Name", "Eve Exchange", "Second Sender Address", "Eve Exchange");
             }
             else
             {
@@ -99,6 +100,7 @@ namespace PrinoVex.Recovery.OST.Tests
             MimeMessage message = Export("plain");
 
             Assert.Equal("Plain", message.Subject);
+            Assert.Equal("Eve Exchange", message.From.Single().Name);
             Assert.Contains("plain words", message.TextBody);
             Assert.Equal(new[] { "bob@example.com", "carol@example.com" }, message.To.Mailboxes.Select(m => m.Address).ToArray());
             Assert.Equal("dan@example.com", message.Cc.Mailboxes.Single().Address);

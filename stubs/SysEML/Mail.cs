@@ -64,8 +64,12 @@ namespace SysEML
             try
             {
                 MimeMessage objMessage = new MimeMessage();
-                if (!string.IsNullOrEmpty(From) || !string.IsNullOrEmpty(FromAddress))
-                    objMessage.From.Add(string.IsNullOrEmpty(FromAddress) ? (InternetAddress)new GroupAddress(From) : new MailboxAddress(From ?? "", FromAddress));
+                // A sender address that is no addr-spec (an Exchange or bare name) keeps only the name.
+                MailboxAddress objFrom;
+                if (!string.IsNullOrEmpty(FromAddress) && MailboxAddress.TryParse(FromAddress, out objFrom) && objFrom.Address.IndexOf('@') > 0)
+                    objMessage.From.Add(new MailboxAddress(From ?? "", objFrom.Address));
+                else if (!string.IsNullOrEmpty(From) || !string.IsNullOrEmpty(FromAddress))
+                    objMessage.From.Add(new GroupAddress(string.IsNullOrEmpty(From) ? FromAddress : From));
                 AddRecipients(objMessage.To, MultipleTo);
                 AddRecipients(objMessage.Cc, MultipleCC);
                 AddRecipients(objMessage.Bcc, MultipleBcc);
