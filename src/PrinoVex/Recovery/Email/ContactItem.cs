@@ -4095,13 +4095,18 @@ namespace PrinoVex.Recovery.Email
             // Every field gets its default before the row is read, so any column that is missing,
             // empty or unparsable leaves a known value rather than the type's zero value.
             initialize();
-            // The item counts as deleted only when deleted-item recovery is switched on and
-            // checkIsDeleted reports this message id as deleted.
+            // With deleted-item recovery switched on, the item counts as deleted unless
+            // checkIsDeleted reports this message id as not deleted. With recovery off, no
+            // contact is marked deleted.
+            m_IsDeleted = PSTReaderManager.m_bRecoverDeletedItems;
             this.m_msgID = p_msgID;
             m_msgDataRowObj = p_objDataRow;
             m_msgAttachments = p_Attachments;
 
-            m_IsDeleted = PSTReaderManager.m_bRecoverDeletedItems && checkIsDeleted(p_msgID);
+            if (PSTReaderManager.m_bRecoverDeletedItems && !checkIsDeleted(p_msgID))
+            {
+                m_IsDeleted = false;
+            }
 
             // Properties are read before attachments, and both run only after the row and
             // attachment table are stored in the fields above.
