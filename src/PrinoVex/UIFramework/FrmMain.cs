@@ -299,7 +299,7 @@ namespace PrinoVex.UIFramework
                 {
                     string strFrom = string.IsNullOrEmpty(objMail.SenderEmailAddress) ? objMail.SenderName : objMail.SenderName + " <" + objMail.SenderEmailAddress + ">";
                     AddLines(objText, "From", strFrom, "To", objMail.To, "CC", objMail.CC, "Subject", OSTEMLMapper.TrimString(objMail.Subject),
-                        "Date", DateText(objMail.ReceivedTime != DateTime.MinValue ? objMail.ReceivedTime : objMail.SentOn),
+                        "Date", DateText(objMail.ReceivedTime),
                         "Attachments", string.Join("; ", objMail.Attachments.Select(objAttachment => objAttachment.FileName)));
                     objText.Append("\r\n").Append(BodyText(objMail.Body, objMail.HTMLBody, objMail.RTFBody));
                 }
