@@ -59,6 +59,10 @@ namespace PrinoVex.Recovery.OST.Tests
                     Assert.Contains("Subject: text, jpg, pdf attachments", form.txtPreview.Text);
                     foreach (string strName in Directory.GetFiles(Path.Combine(ReaderTests.SampleDir, "attachments")).Select(Path.GetFileName))
                         Assert.Contains(strName, form.txtPreview.Text);
+                    // The invitation's HTML body is UTF-8 (code page 65001), not one character a byte.
+                    form.FrmMain_ShowPreview(form, new ShowPreviewEventArgs(inbox.Items.FindIndex(item => ((EmailItem)item).Subject == "Invitation: meeting with attachments @ Tue Aug 17, 2021 (pstextractortest@outlook.com)"), inbox));
+                    Assert.Contains("\u2022", form.txtPreview.Text);
+                    Assert.DoesNotContain("\u00C2", form.txtPreview.Text);
                     form.FrmMain_ShowPreview(form, new ShowPreviewEventArgs(true));
                     Assert.Equal("", form.txtPreview.Text);
                 }

@@ -293,7 +293,7 @@ namespace PrinoVex.UIFramework
                         "Business Phone", objContact.BusinessTelephoneNumber, "Home Phone", objContact.HomeTelephoneNumber,
                         "Mobile Phone", objContact.MobileTelephoneNumber, "Business Fax", objContact.BusinessFaxNumber,
                         "Business Address", objContact.BusinessAddress, "Home Address", objContact.HomeAddress, "Other Address", objContact.OtherAddress);
-                    objText.Append("\r\n").Append(BodyText(objContact.Body, objContact.HTMLBody, objContact.RTFBody));
+                    objText.Append("\r\n").Append(BodyText(objContact.Body, HtmlText(objContact.HTMLBody == null ? null : Encoding.GetEncoding("iso-8859-1").GetBytes(objContact.HTMLBody), objContact.InternetCodepage, objContact.HTMLBody), objContact.RTFBody));
                 }
                 else if (objItem is EmailItem objMail)
                 {
@@ -301,7 +301,7 @@ namespace PrinoVex.UIFramework
                     AddLines(objText, "From", strFrom, "To", objMail.To, "CC", objMail.CC, "Subject", OSTEMLMapper.TrimString(objMail.Subject),
                         "Date", DateText(objMail.ReceivedTime),
                         "Attachments", string.Join("; ", objMail.Attachments.Select(objAttachment => objAttachment.FileName)));
-                    objText.Append("\r\n").Append(BodyText(objMail.Body, objMail.HTMLBody, objMail.RTFBody));
+                    objText.Append("\r\n").Append(BodyText(objMail.Body, HtmlText(objMail.ByteArrHtmlBody, objMail.InternetCodepage, objMail.HTMLBody), objMail.RTFBody));
                 }
             }
             catch (Exception exp)
@@ -339,6 +339,24 @@ namespace PrinoVex.UIFramework
                 }
             }
             return (strText ?? "").Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "\r\n");
+        }
+
+        /// <summary>
+        /// The HTML bytes decoded with the item's code page, UTF-8 where it has none; p_strHtml where
+        /// there are no bytes or the code page is unknown.
+        /// </summary>
+        private static string HtmlText(byte[] p_arrHtml, int p_iCodepage, string p_strHtml)
+        {
+            if (p_arrHtml == null) return p_strHtml;
+            try
+            {
+                return (p_iCodepage > 0 ? Encoding.GetEncoding(p_iCodepage) : Encoding.UTF8).GetString(p_arrHtml);
+            }
+            catch (Exception exp)
+            {
+                LogError("HtmlText()", exp);
+                return p_strHtml;
+            }
         }
 
         /// <summary>
