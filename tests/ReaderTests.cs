@@ -49,22 +49,69 @@ namespace PrinoVex.Recovery.OST.Tests
             }
         }
 
-        [Fact]
-        public void RecoveryReadsNoListedMessageAgain()
+        /// <summary>
+        /// Keeps the file offset of each leaf entry of the 4K-page node B-tree below the page at p_lPage, by NID.
+        /// </summary>
+        private static void FindNodeEntries(FileStream p_objStream, long p_lPage, Dictionary<uint, long> p_Entries)
         {
-            PSTReaderManager.m_bRecoverDeletedItems = true;
-            PSTReaderManager reader = new PSTReaderManager(SampleOst);
+            byte[] page = new byte[4096];
+            p_objStream.Position = p_lPage;
+            p_objStream.Read(page, 0, page.Length);
+            for (int i = 0, iSize = page[4060]; i < BitConverter.ToUInt16(page, 4056); i++)
+            {
+                if (page[4061] > 0)
+                    FindNodeEntries(p_objStream, BitConverter.ToInt64(page, i * iSize + 16), p_Entries);
+                else
+                    p_Entries[BitConverter.ToUInt32(page, i * iSize)] = p_lPage + i * iSize;
+            }
+        }
+
+        [Fact]
+        public void RecoveryReadsAMessageThatItsFolderDoesNotList()
+        {
+            // A copy in which the Inbox message "Get started with OneDrive" (NID 2097380) has Deleted Items for
+            // parent, the folder of message NID 2105764, which does not list it.
+            string strCopy = Path.GetTempFileName();
             try
             {
-                Folder inbox = Inbox(reader);
-                Assert.Equal(10 + PSTReaderManager.m_DeletedMessageIds.Count(id => inbox.m_MessageIds.Contains(id)), inbox.ItemCount);
-                Assert.Equal(inbox.m_MessageIds.Count, inbox.m_MessageIds.Distinct().Count());
-                Assert.Equal(inbox.m_MessageIds.Count(id => PSTReaderManager.m_DeletedMessageIds.Contains(id)), inbox.Items.Count(item => item.IsDeleted));
+                File.Copy(SampleOst, strCopy, true);
+                using (FileStream stream = new FileStream(strCopy, FileMode.Open, FileAccess.ReadWrite))
+                {
+                    byte[] header = new byte[8], parent = new byte[4];
+                    stream.Position = 224;
+                    stream.Read(header, 0, 8);
+                    Dictionary<uint, long> entries = new Dictionary<uint, long>();
+                    FindNodeEntries(stream, BitConverter.ToInt64(header, 0), entries);
+                    stream.Position = entries[2105764] + 24;
+                    stream.Read(parent, 0, 4);
+                    stream.Position = entries[2097380] + 24;
+                    stream.Write(parent, 0, 4);
+                }
+                foreach (bool bRecover in new[] { true, false })
+                {
+                    PSTReaderManager.m_bRecoverDeletedItems = bRecover;
+                    PSTReaderManager reader = new PSTReaderManager(strCopy);
+                    try
+                    {
+                        List<Folder> folders = AllFolders(reader.ReadRootFolder()).ToList();
+                        Folder deleted = folders.First(f => f.Name == "Deleted Items"), inbox = folders.First(f => f.Name == "Inbox");
+                        Assert.Equal(bRecover ? 2 : 1, deleted.Items.Count);
+                        Assert.Equal(10, inbox.m_MessageIds.Distinct().Count());
+                        Assert.Equal(10, inbox.Items.Count);
+                        Assert.Equal(bRecover ? new[] { "Get started with OneDrive" } : new string[0], deleted.Items.Where(item => item.IsDeleted).Select(item => ((EmailItem)item).Subject));
+                        if (!bRecover)
+                            Assert.DoesNotContain(folders.SelectMany(f => f.Items), item => item.IsDeleted);
+                    }
+                    finally
+                    {
+                        reader.Close();
+                    }
+                }
             }
             finally
             {
                 PSTReaderManager.m_bRecoverDeletedItems = false;
-                reader.Close();
+                File.Delete(strCopy);
             }
         }
 
