@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -35,7 +36,7 @@ namespace PrinoVex.Recovery.OST.Tests
             foreach (string name in new[] { "Attach Method", "Attach Long Filename", "Attach Data", "Display Name", "Embedded Message", "Embedded Attachments" })
                 table.Columns.Add(name, typeof(object));
             table.Rows.Add("1", "notes.txt", Encoding.ASCII.GetBytes("attached text"), "notes.txt", DBNull.Value, DBNull.Value);
-            DataRow nested = ContactItemTests.Row("Email Subject", "Inner", "HTML Email Body", Encoding.UTF8.GetBytes("<html><body><b>inner</b></body></html>"));
+            DataRow nested = ContactItemTests.Row("Email Subject", "Inner", "HTML Email Body", Encoding.GetEncoding("iso-8859-1").GetBytes("<html><head><meta charset=\"iso-8859-1\"></head><body><b>inner caf\u00e9</b></body></html>"));
             table.Rows.Add("5", DBNull.Value, DBNull.Value, "Inner message", nested, DBNull.Value);
             return table;
         }
@@ -90,7 +91,7 @@ namespace PrinoVex.Recovery.OST.Tests
             Assert.Equal("attached text", Encoding.ASCII.GetString(content.ToArray()));
             MimeMessage inner = message.Attachments.OfType<MessagePart>().Single().Message;
             Assert.Equal("Inner", inner.Subject);
-            Assert.Contains("<b>inner</b>", inner.HtmlBody);
+            Assert.Contains("<b>inner caf\u00e9</b>", inner.HtmlBody);
             Assert.Null(inner.TextBody);
         }
 
@@ -130,7 +131,16 @@ namespace PrinoVex.Recovery.OST.Tests
             string strMBox = Path.Combine(m_strDir, "out.mbox");
 
             MBoxWriter writer = new MBoxWriter(strMBox, MBoxMode.Create);
-            Assert.Equal("", writer.AddMailFromPath(strFirst));
+            CultureInfo objCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ja-JP");
+            try
+            {
+                Assert.Equal("", writer.AddMailFromPath(strFirst));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = objCulture;
+            }
             Assert.Equal("", writer.AddMailFromPath(strSecond));
             Assert.NotEqual("", writer.AddMailFromPath(Path.Combine(m_strDir, "missing.eml")));
             writer.SaveMBox();
@@ -138,7 +148,7 @@ namespace PrinoVex.Recovery.OST.Tests
             string[] lines = File.ReadAllLines(strMBox);
             string[] separators = lines.Where(l => l.StartsWith("From ")).ToArray();
             Assert.Equal(2, separators.Length);
-            Assert.StartsWith("From a@example.com ", separators[0]);
+            Assert.StartsWith("From a@example.com Tue May 5 ", separators[0]);
             Assert.StartsWith("From b@example.com ", separators[1]);
             Assert.Contains(" From here on", lines);
         }

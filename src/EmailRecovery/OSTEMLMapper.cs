@@ -232,7 +232,7 @@ namespace EmailRecovery
 							bool flag22 = attachment.AsArray != null || attachment.IsEmbedded;
 							if (flag22)
 							{
-								bool flag23 = !attachment.FileName.Contains(".vxd") || !attachment.FileName.Contains(".sys") || !attachment.FileName.Contains(".lib");
+								bool flag23 = !attachment.FileName.Contains(".vxd") && !attachment.FileName.Contains(".sys") && !attachment.FileName.Contains(".lib");
 								if (flag23)
 								{
 									try
@@ -309,6 +309,7 @@ namespace EmailRecovery
 					Encoding.UTF8.GetString(p_objMail.ByteArrHtmlBody);
 					string @string = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
 					string text = "charset=";
+					string text5 = "";
 					int num = @string.IndexOf(text, StringComparison.OrdinalIgnoreCase);
 					int num2 = -1;
 					int count = 0;
@@ -316,6 +317,10 @@ namespace EmailRecovery
 					if (flag2)
 					{
 						num += text.Length;
+						if (num < @string.Length && @string[num] == '"')
+						{
+							num++;
+						}
 						num2 = @string.IndexOf("\"", num + 1);
 						bool flag3 = num2 == -1;
 						if (flag3)
@@ -335,12 +340,13 @@ namespace EmailRecovery
 						bool flag6 = count > 0;
 						if (flag6)
 						{
-							@string.Substring(num, count);
+							text5 = @string.Substring(num, count);
 						}
 					}
-					// The HTML bytes are always decoded as UTF-8 and set as the HTML body; the
-					// charset that was found is not used.
-					p_objEMLMail.HTMLBody = Encoding.UTF8.GetString(p_objMail.ByteArrHtmlBody);
+					// The HTML bytes are decoded as in EmailItemToEMLMail: the internet codepage
+					// first, then the declared charset, UTF-8 when that is empty or "unicode".
+					Encoding encoding = p_objMail.InternetCodepage != -1 ? Encoding.GetEncoding(p_objMail.InternetCodepage) : (text5.Contains("unicode") || text5.Trim() == "" ? Encoding.UTF8 : Encoding.GetEncoding(text5));
+					p_objEMLMail.HTMLBody = encoding.GetString(p_objMail.ByteArrHtmlBody);
 				}
 				else
 				{
@@ -434,7 +440,7 @@ namespace EmailRecovery
 							bool flag21 = attachment.AsArray != null || attachment.IsEmbedded;
 							if (flag21)
 							{
-								bool flag22 = !attachment.FileName.Contains(".vxd") || !attachment.FileName.Contains(".sys") || !attachment.FileName.Contains(".lib");
+								bool flag22 = !attachment.FileName.Contains(".vxd") && !attachment.FileName.Contains(".sys") && !attachment.FileName.Contains(".lib");
 								if (flag22)
 								{
 									try

@@ -165,14 +165,13 @@ namespace MBoxLibrary
                      oMail.FromAddress = "???@???.com";
                 }
                 sFrom = sFrom.Append(oMail.FromAddress).Append(" ").Append(oMail.LocalDate.DayOfWeek.ToString().Substring(0, 3)).Append(" ");
-                sFrom = sFrom.Append(oMail.LocalDate.ToString("MMMM").Substring(0, 3)).Append(" ").Append(oMail.LocalDate.Day).Append(" ").Append(oMail.LocalDate.TimeOfDay.ToString()).Append(" ").Append(oMail.LocalDate.Year);
+                sFrom = sFrom.Append(oMail.LocalDate.ToString("MMMM", System.Globalization.CultureInfo.InvariantCulture).Substring(0, 3)).Append(" ").Append(oMail.LocalDate.Day).Append(" ").Append(oMail.LocalDate.TimeOfDay.ToString()).Append(" ").Append(oMail.LocalDate.Year);
              
 
                 try
                 {
 
-                    // Only the HTML body is escaped when one exists; otherwise the plain body is
-                    // escaped.
+                    // The HTML body, when one exists, and the plain body are both escaped.
                     if (oMail.HasHtmlBody() == 1)
                     {
                         // A space is put before "From"/"from" at a line start so mbox readers
@@ -181,15 +180,12 @@ namespace MBoxLibrary
                         string sHTML = oMail.GetHtmlBody().Replace("\nFrom", "\n From").Replace("\nfrom", "\n from");
                         oMail.SetHtmlBody(sHTML);
                     }
-                    else
-                    {
-                        oMail.Body = oMail.Body.Replace("\nFrom", "\n From").Replace("\nfrom", "\n from");
-                    }
+                    oMail.Body = oMail.Body.Replace("\nFrom", "\n From").Replace("\nfrom", "\n from");
                     try
                     {
                         sTemp = null;
                         // If GetMime throws, the raw file is copied unescaped by WriteBinary and
-                        // the method returns "".
+                        // the method returns its error, "" when the copy succeeds.
                         sTemp = oMail.GetMime();
                     }
                     catch (Exception exception)
@@ -199,7 +195,7 @@ namespace MBoxLibrary
                         try
                         {
                             WriteBinary(sEMLPath, sFrom);
-                            return "";
+                            return sErrorMessage;
                         }
                         catch (Exception ex)
                         {
@@ -283,15 +279,17 @@ namespace MBoxLibrary
                 String line;
                 // Read lines from the file until the end of
                 // the file is reached.
-                StreamReader sr = new StreamReader(sEMLPath);
+                // ISO-8859-1 maps each byte to one character and back, so the lines are copied byte
+                // for byte whatever their charset.
+                Encoding oLatin1 = Encoding.GetEncoding("iso-8859-1");
                 // ReadLine splits on CR, LF or CRLF, so every copied line is rewritten with CRLF.
                 // A final blank line then follows the message.
+                using (StreamReader sr = new StreamReader(sEMLPath, oLatin1, false))
                 while ((line = sr.ReadLine()) != null)
                 {
-                    oSW.Write(System.Text.Encoding.UTF8.GetBytes(line + "\r\n"));
+                    oSW.Write(oLatin1.GetBytes(line + "\r\n"));
 
                 }
-                sr.Close();
                 oSW.Write(System.Text.Encoding.UTF8.GetBytes("\r\n\r\n"));
             }
             catch (Exception e)
