@@ -35,8 +35,7 @@ namespace EmailRecovery
 					{
 						num++;
 					}
-					bool flag = num < array.Length;
-					if (flag)
+					if (num < array.Length)
 					{
 						// Shifts the kept characters to the front in place, so the first Length -
 						// num characters make up the result.
@@ -67,8 +66,7 @@ namespace EmailRecovery
 			{
 				// Body priority: raw HTML bytes first, then plain text, then RTF converted to
 				// HTML. Only the first one present is used.
-				bool flag = p_objMail.ByteArrHtmlBody != null && p_objMail.ByteArrHtmlBody.Length != 0;
-				if (flag)
+				if (p_objMail.ByteArrHtmlBody != null && p_objMail.ByteArrHtmlBody.Length != 0)
 				{
 					// The bytes are decoded as UTF-8 only to find a charset declaration. The final
 					// text is decoded again below with the chosen encoding.
@@ -79,8 +77,7 @@ namespace EmailRecovery
 					int num2 = -1;
 					int count = 0;
 					Encoding encoding = null;
-					bool flag2 = num != -1;
-					if (flag2)
+					if (num != -1)
 					{
 						// The value ends at the first quote, then the first ';', then the first
 						// space. An opening quote is skipped, so in charset="iso-8859-1" the
@@ -92,31 +89,26 @@ namespace EmailRecovery
 							num++;
 						}
 						num2 = @string.IndexOf("\"", num + 1);
-						bool flag3 = num2 == -1;
-						if (flag3)
+						if (num2 == -1)
 						{
 							num2 = @string.IndexOf(";", num + 1);
 						}
-						bool flag4 = num2 == -1;
-						if (flag4)
+						if (num2 == -1)
 						{
 							num2 = @string.IndexOf(" ", num + 1);
 						}
-						bool flag5 = num2 != -1 && num2 > num;
-						if (flag5)
+						if (num2 != -1 && num2 > num)
 						{
 							count = num2 - num;
 						}
-						bool flag6 = count > 0;
-						if (flag6)
+						if (count > 0)
 						{
 							text = @string.Substring(num, count);
 						}
 					}
 					// A known internet codepage overrides the declared charset. Only a declared
 					// charset is copied to the Charset of the mail.
-					bool flag7 = p_objMail.InternetCodepage != -1;
-					if (flag7)
+					if (p_objMail.InternetCodepage != -1)
 					{
 						encoding = Encoding.GetEncoding(p_objMail.InternetCodepage);
 					}
@@ -125,8 +117,7 @@ namespace EmailRecovery
 						// An empty or "unicode" declaration falls back to UTF-8. Any other name
 						// goes to Encoding.GetEncoding, which throws on unknown names, and the
 						// exception ends the whole conversion with false.
-						bool flag8 = text.Contains("unicode") || text.Trim() == "";
-						if (flag8)
+						if (text.Contains("unicode") || text.Trim() == "")
 						{
 							encoding = Encoding.GetEncoding("utf-8");
 						}
@@ -140,15 +131,13 @@ namespace EmailRecovery
 				}
 				else
 				{
-					bool flag9 = !string.IsNullOrEmpty(p_objMail.Body);
-					if (flag9)
+					if (!string.IsNullOrEmpty(p_objMail.Body))
 					{
 						p_objEMLMail.Body = p_objMail.Body;
 					}
 					else
 					{
-						bool flag10 = !string.IsNullOrEmpty(p_objMail.RTFBody);
-						if (flag10)
+						if (!string.IsNullOrEmpty(p_objMail.RTFBody))
 						{
 							// The RTF goes through a file, because ParseRtf reads from a path. The
 							// file is written to a "temp" folder next to the entry executable, and
@@ -157,8 +146,7 @@ namespace EmailRecovery
 							FileInfo fileInfo = new FileInfo(text3);
 							text3 = text3.Remove(text3.IndexOf(fileInfo.Name));
 							text3 += "temp";
-							bool flag11 = !Directory.Exists(text3);
-							if (flag11)
+							if (!Directory.Exists(text3))
 							{
 								Directory.CreateDirectory(text3);
 							}
@@ -172,8 +160,7 @@ namespace EmailRecovery
 							p_objEMLMail.HTMLBody = html;
 							// The temporary file is deleted only when the conversion steps run
 							// without throwing.
-							bool flag12 = File.Exists(text3 + "\\Temp.rtf");
-							if (flag12)
+							if (File.Exists(text3 + "\\Temp.rtf"))
 							{
 								File.Delete(text3 + "\\Temp.rtf");
 							}
@@ -181,59 +168,47 @@ namespace EmailRecovery
 					}
 				}
 				// An empty recipient string leaves that field of the EML unset instead of blank.
-				bool flag13 = p_objMail.BCC != null && p_objMail.BCC.Length != 0 && !string.IsNullOrEmpty(p_objMail.BCC);
-				if (flag13)
+				if (p_objMail.BCC != null && p_objMail.BCC.Length != 0 && !string.IsNullOrEmpty(p_objMail.BCC))
 				{
 					p_objEMLMail.MultipleBcc = p_objMail.BCC;
 				}
-				bool flag14 = p_objMail.CC != null && p_objMail.CC.Length != 0 && !string.IsNullOrEmpty(p_objMail.CC);
-				if (flag14)
+				if (p_objMail.CC != null && p_objMail.CC.Length != 0 && !string.IsNullOrEmpty(p_objMail.CC))
 				{
 					p_objEMLMail.MultipleCC = p_objMail.CC;
 				}
-				bool flag15 = p_objMail.To != null && p_objMail.To.Length != 0 && !string.IsNullOrEmpty(p_objMail.To);
-				if (flag15)
+				if (p_objMail.To != null && p_objMail.To.Length != 0 && !string.IsNullOrEmpty(p_objMail.To))
 				{
 					p_objEMLMail.MultipleTo = p_objMail.To;
 				}
-				bool flag16 = !string.IsNullOrEmpty(p_objMail.SenderEmailAddress);
-				if (flag16)
+				if (!string.IsNullOrEmpty(p_objMail.SenderEmailAddress))
 				{
 					p_objEMLMail.FromAddress = p_objMail.SenderEmailAddress;
 				}
-				bool flag17 = !string.IsNullOrEmpty(p_objMail.SenderName);
-				if (flag17)
+				if (!string.IsNullOrEmpty(p_objMail.SenderName))
 				{
 					p_objEMLMail.From = p_objMail.SenderName;
 				}
-				bool flag18 = !string.IsNullOrEmpty(p_objMail.Subject);
-				if (flag18)
+				if (!string.IsNullOrEmpty(p_objMail.Subject))
 				{
 					p_objEMLMail.Subject = OSTEMLMapper.TrimString(p_objMail.Subject);
 				}
-				DateTime sentOn = p_objMail.SentOn;
 				// DateTime.ToString never gives an empty string, so SentOn is always copied, even
 				// when it holds the default value.
-				bool flag19 = !string.IsNullOrEmpty(sentOn.ToString());
-				if (flag19)
+				if (!string.IsNullOrEmpty(p_objMail.SentOn.ToString()))
 				{
 					p_objEMLMail.LocalDate = p_objMail.SentOn;
 				}
-				bool flag20 = p_objMail.Attachments != null && p_objMail.Attachments.Count > 0;
-				if (flag20)
+				if (p_objMail.Attachments != null && p_objMail.Attachments.Count > 0)
 				{
 					foreach (Attachment attachment in p_objMail.Attachments)
 					{
-						bool flag21 = attachment != null;
-						if (flag21)
+						if (attachment != null)
 						{
 							// An attachment with no data is skipped unless it is an embedded
 							// message.
-							bool flag22 = attachment.AsArray != null || attachment.IsEmbedded;
-							if (flag22)
+							if (attachment.AsArray != null || attachment.IsEmbedded)
 							{
-								bool flag23 = !attachment.FileName.Contains(".vxd") && !attachment.FileName.Contains(".sys") && !attachment.FileName.Contains(".lib");
-								if (flag23)
+								if (!attachment.FileName.Contains(".vxd") && !attachment.FileName.Contains(".sys") && !attachment.FileName.Contains(".lib"))
 								{
 									try
 									{
@@ -241,18 +216,16 @@ namespace EmailRecovery
 										// temporary .eml file, read back as bytes and attached as
 										// a message. The static counter gives each temporary file
 										// a distinct name within the process.
-										bool isEmbedded = attachment.IsEmbedded;
-										if (isEmbedded)
+										if (attachment.IsEmbedded)
 										{
 											Mail mail = new Mail();
-											OSTEMLMapper.GetMail(ref mail, (EmailItem)attachment.EmbeddedMessage, p_strDestPath);
+											OSTEMLMapper.GetMail(ref mail, attachment.EmbeddedMessage, p_strDestPath);
 											string text4 = Assembly.GetEntryAssembly().Location;
 											FileInfo fileInfo2 = new FileInfo(text4);
-											string text6 = string.Concat("RecoveredMail_", OSTEMLMapper.m_intCount = OSTEMLMapper.m_intCount + 1);
+											string text6 = string.Concat("RecoveredMail_", ++OSTEMLMapper.m_intCount);
 											text4 = text4.Remove(text4.IndexOf(fileInfo2.Name));
 											text4 += "temp";
-											bool flag24 = !Directory.Exists(text4);
-											if (flag24)
+											if (!Directory.Exists(text4))
 											{
 												Directory.CreateDirectory(text4);
 											}
@@ -260,8 +233,7 @@ namespace EmailRecovery
 											mail.Save(text4);
 											byte[] content = mail.GetContent(text4);
 											p_objEMLMail.AttachMessage(content);
-											bool flag25 = File.Exists(text4);
-											if (flag25)
+											if (File.Exists(text4))
 											{
 												File.Delete(text4);
 											}
@@ -279,8 +251,7 @@ namespace EmailRecovery
 						}
 					}
 				}
-				bool flag26 = p_objEMLMail.Save(p_strDestPath);
-				if (flag26)
+				if (p_objEMLMail.Save(p_strDestPath))
 				{
 					result = true;
 				}
@@ -303,18 +274,15 @@ namespace EmailRecovery
 		{
 			try
 			{
-				bool flag = p_objMail.ByteArrHtmlBody != null && p_objMail.ByteArrHtmlBody.Length != 0;
-				if (flag)
+				if (p_objMail.ByteArrHtmlBody != null && p_objMail.ByteArrHtmlBody.Length != 0)
 				{
-					Encoding.UTF8.GetString(p_objMail.ByteArrHtmlBody);
 					string @string = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
 					string text = "charset=";
 					string text5 = "";
 					int num = @string.IndexOf(text, StringComparison.OrdinalIgnoreCase);
 					int num2 = -1;
 					int count = 0;
-					bool flag2 = num != -1;
-					if (flag2)
+					if (num != -1)
 					{
 						num += text.Length;
 						if (num < @string.Length && @string[num] == '"')
@@ -322,23 +290,19 @@ namespace EmailRecovery
 							num++;
 						}
 						num2 = @string.IndexOf("\"", num + 1);
-						bool flag3 = num2 == -1;
-						if (flag3)
+						if (num2 == -1)
 						{
 							num2 = @string.IndexOf(";", num + 1);
 						}
-						bool flag4 = num2 == -1;
-						if (flag4)
+						if (num2 == -1)
 						{
 							num2 = @string.IndexOf(" ", num + 1);
 						}
-						bool flag5 = num2 != -1 && num2 > num;
-						if (flag5)
+						if (num2 != -1 && num2 > num)
 						{
 							count = num2 - num;
 						}
-						bool flag6 = count > 0;
-						if (flag6)
+						if (count > 0)
 						{
 							text5 = @string.Substring(num, count);
 						}
@@ -350,29 +314,25 @@ namespace EmailRecovery
 				}
 				else
 				{
-					bool flag7 = !string.IsNullOrEmpty(p_objMail.Body);
-					if (flag7)
+					if (!string.IsNullOrEmpty(p_objMail.Body))
 					{
 						p_objEMLMail.Body = p_objMail.Body;
 					}
 					else
 					{
-						bool flag8 = !string.IsNullOrEmpty(p_objMail.HTMLBody);
-						if (flag8)
+						if (!string.IsNullOrEmpty(p_objMail.HTMLBody))
 						{
 							p_objEMLMail.HTMLBody = p_objMail.HTMLBody;
 						}
 						else
 						{
-							bool flag9 = !string.IsNullOrEmpty(p_objMail.RTFBody);
-							if (flag9)
+							if (!string.IsNullOrEmpty(p_objMail.RTFBody))
 							{
 								string text2 = Assembly.GetEntryAssembly().Location;
 								FileInfo fileInfo = new FileInfo(text2);
 								text2 = text2.Remove(text2.IndexOf(fileInfo.Name));
 								text2 += "temp";
-								bool flag10 = !Directory.Exists(text2);
-								if (flag10)
+								if (!Directory.Exists(text2))
 								{
 									Directory.CreateDirectory(text2);
 								}
@@ -384,8 +344,7 @@ namespace EmailRecovery
 								IRtfDocument rtfDocument = OSTEMLMapper.InterpretRtf(structure, imageAdapter);
 								string html = OSTEMLMapper.ConvertHmtl(rtfDocument, imageAdapter);
 								p_objEMLMail.HTMLBody = html;
-								bool flag11 = File.Exists(text2 + "\\Temp.rtf");
-								if (flag11)
+								if (File.Exists(text2 + "\\Temp.rtf"))
 								{
 									File.Delete(text2 + "\\Temp.rtf");
 								}
@@ -393,73 +352,59 @@ namespace EmailRecovery
 						}
 					}
 				}
-				bool flag12 = p_objMail.BCC != null && p_objMail.BCC.Length != 0 && !string.IsNullOrEmpty(p_objMail.BCC);
-				if (flag12)
+				if (p_objMail.BCC != null && p_objMail.BCC.Length != 0 && !string.IsNullOrEmpty(p_objMail.BCC))
 				{
 					p_objEMLMail.MultipleBcc = p_objMail.BCC;
 				}
-				bool flag13 = p_objMail.CC != null && p_objMail.CC.Length != 0 && !string.IsNullOrEmpty(p_objMail.CC);
-				if (flag13)
+				if (p_objMail.CC != null && p_objMail.CC.Length != 0 && !string.IsNullOrEmpty(p_objMail.CC))
 				{
 					p_objEMLMail.MultipleCC = p_objMail.CC;
 				}
-				bool flag14 = p_objMail.To != null && p_objMail.To.Length != 0 && !string.IsNullOrEmpty(p_objMail.To);
-				if (flag14)
+				if (p_objMail.To != null && p_objMail.To.Length != 0 && !string.IsNullOrEmpty(p_objMail.To))
 				{
 					p_objEMLMail.MultipleTo = p_objMail.To;
 				}
-				bool flag15 = !string.IsNullOrEmpty(p_objMail.SenderEmailAddress);
-				if (flag15)
+				if (!string.IsNullOrEmpty(p_objMail.SenderEmailAddress))
 				{
 					p_objEMLMail.FromAddress = p_objMail.SenderEmailAddress;
 				}
-				bool flag16 = !string.IsNullOrEmpty(p_objMail.SenderName);
-				if (flag16)
+				if (!string.IsNullOrEmpty(p_objMail.SenderName))
 				{
 					p_objEMLMail.From = p_objMail.SenderName;
 				}
-				bool flag17 = !string.IsNullOrEmpty(p_objMail.Subject);
-				if (flag17)
+				if (!string.IsNullOrEmpty(p_objMail.Subject))
 				{
 					p_objEMLMail.Subject = OSTEMLMapper.TrimString(p_objMail.Subject);
 				}
-				DateTime sentOn = p_objMail.SentOn;
-				bool flag18 = !string.IsNullOrEmpty(sentOn.ToString());
-				if (flag18)
+				if (!string.IsNullOrEmpty(p_objMail.SentOn.ToString()))
 				{
 					p_objEMLMail.LocalDate = p_objMail.SentOn;
 				}
-				bool flag19 = p_objMail.Attachments != null && p_objMail.Attachments.Count > 0;
-				if (flag19)
+				if (p_objMail.Attachments != null && p_objMail.Attachments.Count > 0)
 				{
 					foreach (Attachment attachment in p_objMail.Attachments)
 					{
-						bool flag20 = attachment != null;
-						if (flag20)
+						if (attachment != null)
 						{
-							bool flag21 = attachment.AsArray != null || attachment.IsEmbedded;
-							if (flag21)
+							if (attachment.AsArray != null || attachment.IsEmbedded)
 							{
-								bool flag22 = !attachment.FileName.Contains(".vxd") && !attachment.FileName.Contains(".sys") && !attachment.FileName.Contains(".lib");
-								if (flag22)
+								if (!attachment.FileName.Contains(".vxd") && !attachment.FileName.Contains(".sys") && !attachment.FileName.Contains(".lib"))
 								{
 									try
 									{
-										bool isEmbedded = attachment.IsEmbedded;
-										if (isEmbedded)
+										if (attachment.IsEmbedded)
 										{
 											Mail mail = new Mail();
-											OSTEMLMapper.GetMail(ref mail, (EmailItem)attachment.EmbeddedMessage, p_strDestPath);
+											OSTEMLMapper.GetMail(ref mail, attachment.EmbeddedMessage, p_strDestPath);
 											string text3 = Assembly.GetEntryAssembly().Location;
 											FileInfo fileInfo2 = new FileInfo(text3);
 											// The name prefix here differs from the top-level one,
 											// but both share m_intCount, so the numbers never
 											// collide.
-											string text4 = string.Concat("Recovered Mail_", OSTEMLMapper.m_intCount = OSTEMLMapper.m_intCount + 1);
+											string text4 = string.Concat("Recovered Mail_", ++OSTEMLMapper.m_intCount);
 											text3 = text3.Remove(text3.IndexOf(fileInfo2.Name));
 											text3 += "temp";
-											bool flag23 = !Directory.Exists(text3);
-											if (flag23)
+											if (!Directory.Exists(text3))
 											{
 												Directory.CreateDirectory(text3);
 											}
@@ -467,8 +412,7 @@ namespace EmailRecovery
 											mail.Save(text3);
 											byte[] content = mail.GetContent(text3);
 											p_objEMLMail.AttachMessage(content);
-											bool flag24 = File.Exists(text3);
-											if (flag24)
+											if (File.Exists(text3))
 											{
 												File.Delete(text3);
 											}
@@ -499,12 +443,10 @@ namespace EmailRecovery
 		private static string ConvertHmtl(IRtfDocument rtfDocument, IRtfVisualImageAdapter imageAdapter)
 		{
 			string result = null;
-			string result2;
 			try
 			{
 				RtfHtmlConvertSettings rtfHtmlConvertSettings = new RtfHtmlConvertSettings(imageAdapter);
-				bool flag = OSTEMLMapper.settings.CharacterSet != null;
-				if (flag)
+				if (OSTEMLMapper.settings.CharacterSet != null)
 				{
 					rtfHtmlConvertSettings.CharacterSet = OSTEMLMapper.settings.CharacterSet;
 				}
@@ -513,13 +455,11 @@ namespace EmailRecovery
 				rtfHtmlConvertSettings.IsShowHiddenText = OSTEMLMapper.settings.ShowHiddenText;
 				rtfHtmlConvertSettings.UseNonBreakingSpaces = OSTEMLMapper.settings.UseNonBreakingSpaces;
 				// A scope of None keeps the converter's default scope.
-				bool flag2 = OSTEMLMapper.settings.ConvertScope != RtfHtmlConvertScope.None;
-				if (flag2)
+				if (OSTEMLMapper.settings.ConvertScope != RtfHtmlConvertScope.None)
 				{
 					rtfHtmlConvertSettings.ConvertScope = OSTEMLMapper.settings.ConvertScope;
 				}
-				bool flag3 = !string.IsNullOrEmpty(OSTEMLMapper.settings.StyleSheets);
-				if (flag3)
+				if (!string.IsNullOrEmpty(OSTEMLMapper.settings.StyleSheets))
 				{
 					string[] collection = OSTEMLMapper.settings.StyleSheets.Split(new char[]
 					{
@@ -528,8 +468,7 @@ namespace EmailRecovery
 					rtfHtmlConvertSettings.StyleSheetLinks.AddRange(collection);
 				}
 				rtfHtmlConvertSettings.ConvertVisualHyperlinks = OSTEMLMapper.settings.ConvertVisualHyperlinks;
-				bool flag4 = !string.IsNullOrEmpty(OSTEMLMapper.settings.VisualHyperlinkPattern);
-				if (flag4)
+				if (!string.IsNullOrEmpty(OSTEMLMapper.settings.VisualHyperlinkPattern))
 				{
 					rtfHtmlConvertSettings.VisualHyperlinkPattern = OSTEMLMapper.settings.VisualHyperlinkPattern;
 				}
@@ -539,8 +478,7 @@ namespace EmailRecovery
 			}
 			catch (Exception)
 			{
-				result2 = null;
-				return result2;
+				return null;
 			}
 			return result;
 		}
@@ -556,8 +494,7 @@ namespace EmailRecovery
 			try
 			{
 				RtfParserListenerFileLogger listener = null;
-				bool logParser = OSTEMLMapper.settings.LogParser;
-				if (logParser)
+				if (OSTEMLMapper.settings.LogParser)
 				{
 					string destinationFileName = OSTEMLMapper.settings.BuildDestinationFileName(OSTEMLMapper.settings.LogDirectory, ".parser.log");
 					listener = new RtfParserListenerFileLogger(destinationFileName);
@@ -570,8 +507,7 @@ namespace EmailRecovery
 						rtfParserListenerStructureBuilder
 					});
 					rtfParser.IgnoreContentAfterRootGroup = true;
-					bool flag = listener != null;
-					if (flag)
+					if (listener != null)
 					{
 						rtfParser.AddParserListener(listener);
 					}
@@ -597,14 +533,12 @@ namespace EmailRecovery
 			try
 			{
 				RtfImageConverter rtfImageConverter = null;
-				bool saveImage = OSTEMLMapper.settings.SaveImage;
-				if (saveImage)
+				if (OSTEMLMapper.settings.SaveImage)
 				{
 					RtfImageConvertSettings rtfImageConvertSettings = new RtfImageConvertSettings(imageAdapter);
 					rtfImageConvertSettings.ImagesPath = OSTEMLMapper.settings.DestinationDirectory;
 					rtfImageConvertSettings.BackgroundColor = OSTEMLMapper.settings.ImageBackgroundColor;
-					bool extendedImageScale = OSTEMLMapper.settings.ExtendedImageScale;
-					if (extendedImageScale)
+					if (OSTEMLMapper.settings.ExtendedImageScale)
 					{
 						rtfImageConvertSettings.ScaleExtension = 0.5f;
 					}
