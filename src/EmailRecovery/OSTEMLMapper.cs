@@ -23,25 +23,25 @@ namespace EmailRecovery
 	{
 		internal static string TrimString(string p_strToTrim)
 		{
-			int num = 0;
-			char[] array = null;
+			int intStart = 0;
+			char[] arrChars = null;
 			string result;
 			try
 			{
 				if (p_strToTrim != null)
 				{
-					array = p_strToTrim.ToCharArray();
-					while (num < array.Length && char.IsControl(array[num]))
+					arrChars = p_strToTrim.ToCharArray();
+					while (intStart < arrChars.Length && char.IsControl(arrChars[intStart]))
 					{
-						num++;
+						intStart++;
 					}
-					if (num < array.Length)
+					if (intStart < arrChars.Length)
 					{
 						// Shifts the kept characters to the front in place, so the first Length -
-						// num characters make up the result.
-						Array.Copy(array, num, array, 0, array.Length - num);
+						// intStart characters make up the result.
+						Array.Copy(arrChars, intStart, arrChars, 0, arrChars.Length - intStart);
 					}
-					result = new string(array, 0, array.Length - num);
+					result = new string(arrChars, 0, arrChars.Length - intStart);
 				}
 				else
 				{
@@ -70,40 +70,40 @@ namespace EmailRecovery
 				{
 					// The bytes are decoded as UTF-8 only to find a charset declaration. The final
 					// text is decoded again below with the chosen encoding.
-					string @string = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
-					string text = "";
-					string text2 = "charset=";
-					int num = @string.IndexOf(text2, StringComparison.OrdinalIgnoreCase);
-					int num2 = -1;
+					string strHtml = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
+					string strCharset = "";
+					string strCharsetKey = "charset=";
+					int intStart = strHtml.IndexOf(strCharsetKey, StringComparison.OrdinalIgnoreCase);
+					int intEnd = -1;
 					int count = 0;
 					Encoding encoding = null;
-					if (num != -1)
+					if (intStart != -1)
 					{
 						// The value ends at the first quote, then the first ';', then the first
 						// space. An opening quote is skipped, so in charset="iso-8859-1" the
 						// value found is iso-8859-1. Each search starts one character past the
 						// value start, so a one-character value can't be cut off.
-						num += text2.Length;
-						if (num < @string.Length && @string[num] == '"')
+						intStart += strCharsetKey.Length;
+						if (intStart < strHtml.Length && strHtml[intStart] == '"')
 						{
-							num++;
+							intStart++;
 						}
-						num2 = @string.IndexOf("\"", num + 1);
-						if (num2 == -1)
+						intEnd = strHtml.IndexOf("\"", intStart + 1);
+						if (intEnd == -1)
 						{
-							num2 = @string.IndexOf(";", num + 1);
+							intEnd = strHtml.IndexOf(";", intStart + 1);
 						}
-						if (num2 == -1)
+						if (intEnd == -1)
 						{
-							num2 = @string.IndexOf(" ", num + 1);
+							intEnd = strHtml.IndexOf(" ", intStart + 1);
 						}
-						if (num2 != -1 && num2 > num)
+						if (intEnd != -1 && intEnd > intStart)
 						{
-							count = num2 - num;
+							count = intEnd - intStart;
 						}
 						if (count > 0)
 						{
-							text = @string.Substring(num, count);
+							strCharset = strHtml.Substring(intStart, count);
 						}
 					}
 					// A known internet codepage overrides the declared charset. Only a declared
@@ -117,14 +117,14 @@ namespace EmailRecovery
 						// An empty or "unicode" declaration falls back to UTF-8. Any other name
 						// goes to Encoding.GetEncoding, which throws on unknown names, and the
 						// exception ends the whole conversion with false.
-						if (text.Contains("unicode") || text.Trim() == "")
+						if (strCharset.Contains("unicode") || strCharset.Trim() == "")
 						{
 							encoding = Encoding.GetEncoding("utf-8");
 						}
 						else
 						{
-							encoding = Encoding.GetEncoding(text);
-							p_objEMLMail.Charset = text;
+							encoding = Encoding.GetEncoding(strCharset);
+							p_objEMLMail.Charset = strCharset;
 						}
 					}
 					p_objEMLMail.HTMLBody = encoding.GetString(p_objMail.ByteArrHtmlBody);
@@ -142,27 +142,27 @@ namespace EmailRecovery
 							// The RTF goes through a file, because ParseRtf reads from a path. The
 							// file is written to a "temp" folder next to the entry executable, and
 							// every call uses the same file name.
-							string text3 = Assembly.GetEntryAssembly().Location;
-							FileInfo fileInfo = new FileInfo(text3);
-							text3 = text3.Remove(text3.IndexOf(fileInfo.Name));
-							text3 += "temp";
-							if (!Directory.Exists(text3))
+							string strTempDir = Assembly.GetEntryAssembly().Location;
+							FileInfo fileInfo = new FileInfo(strTempDir);
+							strTempDir = strTempDir.Remove(strTempDir.IndexOf(fileInfo.Name));
+							strTempDir += "temp";
+							if (!Directory.Exists(strTempDir))
 							{
-								Directory.CreateDirectory(text3);
+								Directory.CreateDirectory(strTempDir);
 							}
-							StreamWriter streamWriter = new StreamWriter(text3 + "\\Temp.rtf");
+							StreamWriter streamWriter = new StreamWriter(strTempDir + "\\Temp.rtf");
 							streamWriter.Write(p_objMail.RTFBody);
 							streamWriter.Close();
 							IRtfVisualImageAdapter imageAdapter = new RtfVisualImageAdapter(OSTEMLMapper.settings.ImageFileNamePattern, OSTEMLMapper.settings.ImageFormat);
-							IRtfGroup structure = OSTEMLMapper.ParseRtf(text3 + "\\Temp.rtf");
+							IRtfGroup structure = OSTEMLMapper.ParseRtf(strTempDir + "\\Temp.rtf");
 							IRtfDocument rtfDocument = OSTEMLMapper.InterpretRtf(structure, imageAdapter);
-							string html = OSTEMLMapper.ConvertHmtl(rtfDocument, imageAdapter);
+							string html = OSTEMLMapper.ConvertHtml(rtfDocument, imageAdapter);
 							p_objEMLMail.HTMLBody = html;
 							// The temporary file is deleted only when the conversion steps run
 							// without throwing.
-							if (File.Exists(text3 + "\\Temp.rtf"))
+							if (File.Exists(strTempDir + "\\Temp.rtf"))
 							{
-								File.Delete(text3 + "\\Temp.rtf");
+								File.Delete(strTempDir + "\\Temp.rtf");
 							}
 						}
 					}
@@ -220,22 +220,22 @@ namespace EmailRecovery
 										{
 											Mail mail = new Mail();
 											OSTEMLMapper.GetMail(ref mail, attachment.EmbeddedMessage, p_strDestPath);
-											string text4 = Assembly.GetEntryAssembly().Location;
-											FileInfo fileInfo2 = new FileInfo(text4);
-											string text6 = string.Concat("RecoveredMail_", ++OSTEMLMapper.m_intCount);
-											text4 = text4.Remove(text4.IndexOf(fileInfo2.Name));
-											text4 += "temp";
-											if (!Directory.Exists(text4))
+											string strTempPath = Assembly.GetEntryAssembly().Location;
+											FileInfo exeFileInfo = new FileInfo(strTempPath);
+											string strFileName = string.Concat("RecoveredMail_", ++OSTEMLMapper.m_intCount);
+											strTempPath = strTempPath.Remove(strTempPath.IndexOf(exeFileInfo.Name));
+											strTempPath += "temp";
+											if (!Directory.Exists(strTempPath))
 											{
-												Directory.CreateDirectory(text4);
+												Directory.CreateDirectory(strTempPath);
 											}
-											text4 = text4 + "\\" + text6 + ".eml";
-											mail.Save(text4);
-											byte[] content = mail.GetContent(text4);
+											strTempPath = strTempPath + "\\" + strFileName + ".eml";
+											mail.Save(strTempPath);
+											byte[] content = mail.GetContent(strTempPath);
 											p_objEMLMail.AttachMessage(content);
-											if (File.Exists(text4))
+											if (File.Exists(strTempPath))
 											{
-												File.Delete(text4);
+												File.Delete(strTempPath);
 											}
 										}
 										else
@@ -276,40 +276,40 @@ namespace EmailRecovery
 			{
 				if (p_objMail.ByteArrHtmlBody != null && p_objMail.ByteArrHtmlBody.Length != 0)
 				{
-					string @string = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
-					string text = "charset=";
-					string text5 = "";
-					int num = @string.IndexOf(text, StringComparison.OrdinalIgnoreCase);
-					int num2 = -1;
+					string strHtml = new UTF8Encoding().GetString(p_objMail.ByteArrHtmlBody);
+					string strCharsetKey = "charset=";
+					string strCharset = "";
+					int intStart = strHtml.IndexOf(strCharsetKey, StringComparison.OrdinalIgnoreCase);
+					int intEnd = -1;
 					int count = 0;
-					if (num != -1)
+					if (intStart != -1)
 					{
-						num += text.Length;
-						if (num < @string.Length && @string[num] == '"')
+						intStart += strCharsetKey.Length;
+						if (intStart < strHtml.Length && strHtml[intStart] == '"')
 						{
-							num++;
+							intStart++;
 						}
-						num2 = @string.IndexOf("\"", num + 1);
-						if (num2 == -1)
+						intEnd = strHtml.IndexOf("\"", intStart + 1);
+						if (intEnd == -1)
 						{
-							num2 = @string.IndexOf(";", num + 1);
+							intEnd = strHtml.IndexOf(";", intStart + 1);
 						}
-						if (num2 == -1)
+						if (intEnd == -1)
 						{
-							num2 = @string.IndexOf(" ", num + 1);
+							intEnd = strHtml.IndexOf(" ", intStart + 1);
 						}
-						if (num2 != -1 && num2 > num)
+						if (intEnd != -1 && intEnd > intStart)
 						{
-							count = num2 - num;
+							count = intEnd - intStart;
 						}
 						if (count > 0)
 						{
-							text5 = @string.Substring(num, count);
+							strCharset = strHtml.Substring(intStart, count);
 						}
 					}
 					// The HTML bytes are decoded as in EmailItemToEMLMail: the internet codepage
 					// first, then the declared charset, UTF-8 when that is empty or "unicode".
-					Encoding encoding = p_objMail.InternetCodepage != -1 ? Encoding.GetEncoding(p_objMail.InternetCodepage) : (text5.Contains("unicode") || text5.Trim() == "" ? Encoding.UTF8 : Encoding.GetEncoding(text5));
+					Encoding encoding = p_objMail.InternetCodepage != -1 ? Encoding.GetEncoding(p_objMail.InternetCodepage) : (strCharset.Contains("unicode") || strCharset.Trim() == "" ? Encoding.UTF8 : Encoding.GetEncoding(strCharset));
 					p_objEMLMail.HTMLBody = encoding.GetString(p_objMail.ByteArrHtmlBody);
 				}
 				else
@@ -328,25 +328,25 @@ namespace EmailRecovery
 						{
 							if (!string.IsNullOrEmpty(p_objMail.RTFBody))
 							{
-								string text2 = Assembly.GetEntryAssembly().Location;
-								FileInfo fileInfo = new FileInfo(text2);
-								text2 = text2.Remove(text2.IndexOf(fileInfo.Name));
-								text2 += "temp";
-								if (!Directory.Exists(text2))
+								string strTempDir = Assembly.GetEntryAssembly().Location;
+								FileInfo fileInfo = new FileInfo(strTempDir);
+								strTempDir = strTempDir.Remove(strTempDir.IndexOf(fileInfo.Name));
+								strTempDir += "temp";
+								if (!Directory.Exists(strTempDir))
 								{
-									Directory.CreateDirectory(text2);
+									Directory.CreateDirectory(strTempDir);
 								}
-								StreamWriter streamWriter = new StreamWriter(text2 + "\\Temp.rtf");
+								StreamWriter streamWriter = new StreamWriter(strTempDir + "\\Temp.rtf");
 								streamWriter.Write(p_objMail.RTFBody);
 								streamWriter.Close();
 								IRtfVisualImageAdapter imageAdapter = new RtfVisualImageAdapter(OSTEMLMapper.settings.ImageFileNamePattern, OSTEMLMapper.settings.ImageFormat);
-								IRtfGroup structure = OSTEMLMapper.ParseRtf(text2 + "\\Temp.rtf");
+								IRtfGroup structure = OSTEMLMapper.ParseRtf(strTempDir + "\\Temp.rtf");
 								IRtfDocument rtfDocument = OSTEMLMapper.InterpretRtf(structure, imageAdapter);
-								string html = OSTEMLMapper.ConvertHmtl(rtfDocument, imageAdapter);
+								string html = OSTEMLMapper.ConvertHtml(rtfDocument, imageAdapter);
 								p_objEMLMail.HTMLBody = html;
-								if (File.Exists(text2 + "\\Temp.rtf"))
+								if (File.Exists(strTempDir + "\\Temp.rtf"))
 								{
-									File.Delete(text2 + "\\Temp.rtf");
+									File.Delete(strTempDir + "\\Temp.rtf");
 								}
 							}
 						}
@@ -396,25 +396,25 @@ namespace EmailRecovery
 										{
 											Mail mail = new Mail();
 											OSTEMLMapper.GetMail(ref mail, attachment.EmbeddedMessage, p_strDestPath);
-											string text3 = Assembly.GetEntryAssembly().Location;
-											FileInfo fileInfo2 = new FileInfo(text3);
+											string strTempPath = Assembly.GetEntryAssembly().Location;
+											FileInfo exeFileInfo = new FileInfo(strTempPath);
 											// The name prefix here differs from the top-level one,
 											// but both share m_intCount, so the numbers never
 											// collide.
-											string text4 = string.Concat("Recovered Mail_", ++OSTEMLMapper.m_intCount);
-											text3 = text3.Remove(text3.IndexOf(fileInfo2.Name));
-											text3 += "temp";
-											if (!Directory.Exists(text3))
+											string strFileName = string.Concat("Recovered Mail_", ++OSTEMLMapper.m_intCount);
+											strTempPath = strTempPath.Remove(strTempPath.IndexOf(exeFileInfo.Name));
+											strTempPath += "temp";
+											if (!Directory.Exists(strTempPath))
 											{
-												Directory.CreateDirectory(text3);
+												Directory.CreateDirectory(strTempPath);
 											}
-											text3 = text3 + "\\" + text4 + ".eml";
-											mail.Save(text3);
-											byte[] content = mail.GetContent(text3);
+											strTempPath = strTempPath + "\\" + strFileName + ".eml";
+											mail.Save(strTempPath);
+											byte[] content = mail.GetContent(strTempPath);
 											p_objEMLMail.AttachMessage(content);
-											if (File.Exists(text3))
+											if (File.Exists(strTempPath))
 											{
-												File.Delete(text3);
+												File.Delete(strTempPath);
 											}
 										}
 										else
@@ -440,7 +440,7 @@ namespace EmailRecovery
 		/// Applies the shared ProgramSettings to the RTF-to-HTML conversion. It returns null if the
 		/// conversion throws.
 		/// </summary>
-		private static string ConvertHmtl(IRtfDocument rtfDocument, IRtfVisualImageAdapter imageAdapter)
+		private static string ConvertHtml(IRtfDocument rtfDocument, IRtfVisualImageAdapter imageAdapter)
 		{
 			string result = null;
 			try
@@ -488,7 +488,7 @@ namespace EmailRecovery
 		/// IgnoreContentAfterRootGroup lets trailing bytes after the closing brace through without
 		/// an error.
 		/// </summary>
-		private static IRtfGroup ParseRtf(string Path)
+		private static IRtfGroup ParseRtf(string p_strRtfPath)
 		{
 			IRtfGroup result;
 			try
@@ -499,7 +499,7 @@ namespace EmailRecovery
 					string destinationFileName = OSTEMLMapper.settings.BuildDestinationFileName(OSTEMLMapper.settings.LogDirectory, ".parser.log");
 					listener = new RtfParserListenerFileLogger(destinationFileName);
 				}
-				using (FileStream fileStream = File.Open(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				using (FileStream fileStream = File.Open(p_strRtfPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				{
 					RtfParserListenerStructureBuilder rtfParserListenerStructureBuilder = new RtfParserListenerStructureBuilder();
 					RtfParser rtfParser = new RtfParser(new IRtfParserListener[]
