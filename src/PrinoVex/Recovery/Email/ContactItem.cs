@@ -4618,13 +4618,13 @@ namespace PrinoVex.Recovery.Email
                             int iTmpFlag = 0;
 
                             // Only two bits of the stored flags are carried over. The mfRead bit
-                            // becomes bit value 1 and sets Read. The mf8 bit becomes bit value 8
+                            // becomes bit value 1 and sets Read. The mfUnsent bit becomes bit value 8
                             // and clears Sent. For example, a value with only mfRead set gives
                             // Flags = 1, Read = true and Sent = true.
                             iTmpFlag = (((iFlags & (int)flagValues.mfRead) == (int)flagValues.mfRead) ? (iTmpFlag | 1) : iTmpFlag);
                             m_Read = (((iFlags & (int)flagValues.mfRead) == (int)flagValues.mfRead) ? true : false);
-                            iTmpFlag = (((iFlags & (int)flagValues.mf8) == (int)flagValues.mf8) ? (iTmpFlag | 8) : iTmpFlag);
-                            m_Sent = (((iFlags & (int)flagValues.mf8) == (int)flagValues.mf8) ? false : true);
+                            iTmpFlag = (((iFlags & (int)flagValues.mfUnsent) == (int)flagValues.mfUnsent) ? (iTmpFlag | 8) : iTmpFlag);
+                            m_Sent = (((iFlags & (int)flagValues.mfUnsent) == (int)flagValues.mfUnsent) ? false : true);
                             // Flags is rebuilt from these two bits alone, so every other bit in
                             // the source value is dropped.
                             this.m_Flags = iTmpFlag;

@@ -13,7 +13,7 @@ namespace PrinoVex.Recovery.Email
     {
         mfRead = 1,
         /// <summary>The message is still being composed, so it has not been sent.</summary>
-        mf8 = 8
+        mfUnsent = 8
     }
 
     /// <summary>
