@@ -490,7 +490,7 @@ namespace MBoxLibrary
             internal int nFileSizeLow;
             internal int dwReserved0;
             internal int dwReserved1;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MAX_PATH)]
             internal string cFileName;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 14)]
             internal string cAlternate;
