@@ -4969,7 +4969,7 @@ namespace PrinoVex.Recovery.Email
                             for (int i = 0; i < numProperties; i++)
                             {
                                 MS.Position += 10;
-                                nameLength = BR.ReadInt16() & ((int)255);
+                                nameLength = BR.ReadInt16() & 255;
                                 propName.name = Encoding.Unicode.GetString(BR.ReadBytes(nameLength * 2));
                                 if (p_objDataRow.Table.Columns.Contains(propName.name))
                                 {
